@@ -23,15 +23,15 @@ namespace NorteTro
             // This is the same 240-pixel unit as the station screen, giving 2 at a 480-pixel
             // width.
             x2 = ClientSize.Width / 240;
-            sciezkaprogramu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            sciezkaprogramu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // Without the splash image the whole application exits, not just this form.
-            if (File.Exists(sciezkaprogramu + "\\rec.jpg"))
+            if (File.Exists(sciezkaprogramu + "/rec.jpg"))
             {
                 try
                 {
                     // The image is opened only to prove it decodes. If it throws, the form closes
                     // before the timer starts.
-                    Bitmap button2 = new Bitmap(sciezkaprogramu + "\\rec.jpg");
+                    Bitmap button2 = new Bitmap(sciezkaprogramu + "/rec.jpg");
                     atimers = new Timer();
                     atimers.Interval = 1000;
                     atimers.Enabled = true;
@@ -66,7 +66,7 @@ namespace NorteTro
         {
             Bitmap backbuffer = new Bitmap(ClientSize.Width, ClientSize.Height, PixelFormat.Format24bppRgb);
             Graphics backg = Graphics.FromImage(backbuffer);
-            Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "\\rec.jpg");
+            Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/rec.jpg");
             backg.DrawImage(wallpaper, 0, 0, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height), GraphicsUnit.Pixel);
             ImageAttributes imgAttrib = new ImageAttributes();
             fenletia.grafika.DrawImageTransparent(backg, wallpaper, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height));
@@ -94,7 +94,7 @@ namespace NorteTro
                 {
                     // If the shell cannot open the address directly, Internet Explorer is started
                     // with the address as its argument.
-                    System.Diagnostics.Process.Start("\\Windows\\iexplore.exe", "http://www.ads.example/ads.php");
+                    System.Diagnostics.Process.Start("Windows/iexplore.exe", "http://www.ads.example/ads.php");
                 }
                 Close();
             }

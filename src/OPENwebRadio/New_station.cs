@@ -40,10 +40,10 @@ namespace OPENwebRadio
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            Bitmap buttony = new Bitmap(WmpRadio.lista.sciezkaprogramu + "\\graph\\update.png");
+            Bitmap buttony = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/graph/update.png");
             Bitmap backbuffer = new Bitmap(ClientSize.Width, ClientSize.Height, PixelFormat.Format24bppRgb);
             Graphics backg = Graphics.FromImage(backbuffer);
-            Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "\\graph\\wallpaper.jpg");
+            Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/graph/wallpaper.jpg");
             fenletia.grafika.DrawImageTransparent(backg, wallpaper, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height));
 
             // The end of this method disposes rysowanie.st1, so keep this call ahead of every use
@@ -85,7 +85,7 @@ namespace OPENwebRadio
         {
             // Indices 6-8 of graf give the pressed label colour.
             Color col = Color.FromArgb(WmpRadio.lista.graf[6], WmpRadio.lista.graf[7], WmpRadio.lista.graf[8]);
-            Bitmap przyciskw = new Bitmap(WmpRadio.lista.sciezkaprogramu + "\\graph\\updatewcisniety.png");
+            Bitmap przyciskw = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/graph/updatewcisniety.png");
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
@@ -150,28 +150,28 @@ namespace OPENwebRadio
             {
                 // The remote file and its local copy share a name, under the resou folder of the
                 // program directory.
-                rysowanie.pobierz("http://stations.example/webradio/resou/africa.xml", WmpRadio.lista.sciezkaprogramu + "\\resou\\africa.xml");
+                rysowanie.pobierz("http://stations.example/webradio/resou/africa.xml", WmpRadio.lista.sciezkaprogramu + "/resou/africa.xml");
             }
             if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 2 && e.Y < ClientSize.Height / 7 * 2 + ClientSize.Height / 10)
             {
-                rysowanie.pobierz("http://stations.example/webradio/resou/asia.xml", WmpRadio.lista.sciezkaprogramu + "\\resou\\asia.xml");
+                rysowanie.pobierz("http://stations.example/webradio/resou/asia.xml", WmpRadio.lista.sciezkaprogramu + "/resou/asia.xml");
             }
             if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 3 && e.Y < ClientSize.Height / 7 * 3 + ClientSize.Height / 10)
             {
-                rysowanie.pobierz("http://stations.example/webradio/resou/america1.xml", WmpRadio.lista.sciezkaprogramu + "\\resou\\america1.xml");
+                rysowanie.pobierz("http://stations.example/webradio/resou/america1.xml", WmpRadio.lista.sciezkaprogramu + "/resou/america1.xml");
 
             }
             if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 4 && e.Y < ClientSize.Height / 7 * 4 + ClientSize.Height / 10)
             {
-                rysowanie.pobierz("http://stations.example/webradio/resou/europa.xml", WmpRadio.lista.sciezkaprogramu + "\\resou\\europa.xml");
+                rysowanie.pobierz("http://stations.example/webradio/resou/europa.xml", WmpRadio.lista.sciezkaprogramu + "/resou/europa.xml");
             }
             if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 5 && e.Y < ClientSize.Height / 7 * 5 + ClientSize.Height / 10)
             {
-                rysowanie.pobierz("http://stations.example/webradio/resou/radio.xml", WmpRadio.lista.sciezkaprogramu + "\\resou\\radio.xml");
+                rysowanie.pobierz("http://stations.example/webradio/resou/radio.xml", WmpRadio.lista.sciezkaprogramu + "/resou/radio.xml");
             }
             if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 6 && e.Y < ClientSize.Height / 7 * 6 + ClientSize.Height / 10)
             {
-                rysowanie.pobierz("http://stations.example/webradio/resou/usa.xml", WmpRadio.lista.sciezkaprogramu + "\\resou\\usa.xml");
+                rysowanie.pobierz("http://stations.example/webradio/resou/usa.xml", WmpRadio.lista.sciezkaprogramu + "/resou/usa.xml");
             }
 
         }

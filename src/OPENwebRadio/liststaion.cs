@@ -424,12 +424,12 @@ namespace OPENwebRadio
                         if(format=="WMA")
                         {
                         webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + nazwa + "&country="+this.Text.ToLower()+"&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
-                        startinfo.FileName = "\\Windows\\wmplayer.exe";
+                        startinfo.FileName = "Windows/wmplayer.exe";
                         }
                         else
                         {
                             webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + nazwa + "&country=" + this.Text.ToLower() + "&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
-                            startinfo.FileName = WmpRadio.lista.sciezkaprogramu + "\\TCPMP\\player.exe";
+                            startinfo.FileName = WmpRadio.lista.sciezkaprogramu + "/TCPMP/player.exe";
                         }
                         // Process.Start is called without waiting, so the form stays responsive
                         // while the player runs.
@@ -534,11 +534,11 @@ namespace OPENwebRadio
 
             // Favourites are saved only when owr.xml already exists. Otherwise nothing is written,
             // and the form still closes.
-            if (System.IO.File.Exists("Windows\\owr.xml") == true)
+            if (System.IO.File.Exists("Windows/owr.xml") == true)
             {
                 DataSet ds = new DataSet();
                 ds.Tables.Clear();
-                ds.ReadXml("Windows\\owr.xml");
+                ds.ReadXml("Windows/owr.xml");
                 // The file holds three parallel tables, each with a single row of slots: con1 for
                 // station names, gat for countries and kodek for the value taken from the list.
                 // Slot w in each table describes the same favourite.
@@ -573,7 +573,7 @@ namespace OPENwebRadio
                 }
                 tr1.AcceptChanges();
                 // WriteXml replaces the whole file with the current contents of the data set.
-                ds.WriteXml( "Windows\\owr.xml");
+                ds.WriteXml( "Windows/owr.xml");
 
                 ds.Dispose();
                 tb1.Dispose();

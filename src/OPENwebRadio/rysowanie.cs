@@ -178,7 +178,7 @@ namespace OPENwebRadio
                             strumien2.Flush();
                         }
                         System.Diagnostics.ProcessStartInfo pocz = new System.Diagnostics.ProcessStartInfo();
-                        pocz.FileName = WmpRadio.lista.sciezkaprogramu + "\\Openwebradio.cab";
+                        pocz.FileName = WmpRadio.lista.sciezkaprogramu + "/Openwebradio.cab";
                         System.Diagnostics.Process.Start(pocz);
 
                     }
@@ -225,11 +225,11 @@ namespace OPENwebRadio
 
         public static void zapiszdoplikuafrica(int ilerazy, ListView listv, string nazwakraju)
         {
-            if (File.Exists("Windows\\owr.xml"))
+            if (File.Exists("Windows/owr.xml"))
             {
                 DataSet ds = new DataSet();
                 ds.Tables.Clear();
-                ds.ReadXml("Windows\\owr.xml");
+                ds.ReadXml("Windows/owr.xml");
                 DataTable dt1 = ds.Tables["con1"];
                 DataTable dt2 = ds.Tables["gat"];
                 DataRow dr1 = dt1.Rows[0];
@@ -251,7 +251,7 @@ namespace OPENwebRadio
                 }
                 
                 dr1.AcceptChanges();
-                ds.WriteXml("Windows\\owr.xml");
+                ds.WriteXml("Windows/owr.xml");
                 ds.Dispose();
                 dt1.Dispose();
                 dt2.Dispose();
@@ -263,11 +263,11 @@ namespace OPENwebRadio
         /// </summary>
         public static void zapiszdopliku(int ilerazy, ListView listv, string nazwakraju, string nazwanowa)
         {
-            if (File.Exists("Windows\\owr.xml"))
+            if (File.Exists("Windows/owr.xml"))
             {
                 DataSet ds = new DataSet();
                 ds.Tables.Clear();
-                ds.ReadXml("Windows\\owr.xml");
+                ds.ReadXml("Windows/owr.xml");
                 DataTable dt1 = ds.Tables["con1"];
                 DataTable dt2 = ds.Tables["gat"];
                 DataRow dr1 = dt1.Rows[0];
@@ -283,7 +283,7 @@ namespace OPENwebRadio
                     }
                 }
                 dr1.AcceptChanges();
-                ds.WriteXml("Windows\\owr.xml");
+                ds.WriteXml("Windows/owr.xml");
                 ds.Dispose();
                 dt1.Dispose();
                 dt2.Dispose();

@@ -166,11 +166,11 @@ namespace WmpRadio
 			// DrawImage call.
 			Bitmap canvas = new Bitmap(this.ClientSize.Width, this.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			Graphics tokid= Graphics.FromImage(canvas); 
-			Bitmap logo2 = new Bitmap(lista.sciezkaprogramu+@"\graph\wallpaper.jpg");
-			Bitmap logo = new Bitmap(lista.sciezkaprogramu+@"\graph\logo3.png");
+			Bitmap logo2 = new Bitmap(lista.sciezkaprogramu+@"/graph/wallpaper.jpg");
+			Bitmap logo = new Bitmap(lista.sciezkaprogramu+@"/graph/logo3.png");
 			ImageAttributes ia = new ImageAttributes();
 			grafika.DrawImageTransparent(tokid,logo2, new Rectangle(0, 0, this.ClientSize.Width,this.ClientSize.Height));
-			Bitmap ikona = new Bitmap(lista.sciezkaprogramu+@"\graph\ikona.png");
+			Bitmap ikona = new Bitmap(lista.sciezkaprogramu+@"/graph/ikona.png");
 			grafika.DrawImageTransparent(tokid,ikona,new Rectangle(x2*5,x2*5,x2*50,x2*50));	
 
 			StringFormat sf = new StringFormat();
@@ -202,7 +202,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID","\\Windows\\iexplore.exe");
+				Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID","Windows/iexplore.exe");
 			}
 		}
 
@@ -214,7 +214,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://forum.xda-developers.com/showthread.php?t=772404","\\Windows\\iexplore.exe");
+				Process.Start("http://forum.xda-developers.com/showthread.php?t=772404","Windows/iexplore.exe");
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.youtube.com/user/sampledeveloper#p/u","\\Windows\\iexplore.exe");
+				Process.Start("http://www.youtube.com/user/sampledeveloper#p/u","Windows/iexplore.exe");
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.facebook.com/pages/OPENwebRadio/000000000000000?ref=sgm","\\Windows\\iexplore.exe");
+				Process.Start("http://www.facebook.com/pages/OPENwebRadio/000000000000000?ref=sgm","Windows/iexplore.exe");
 			}
 		}
 
@@ -250,7 +250,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.freewarepocketpc.net/developer-000.html","\\Windows\\iexplore.exe");
+				Process.Start("http://www.freewarepocketpc.net/developer-000.html","Windows/iexplore.exe");
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace WmpRadio
 				}
 				catch
 				{
-					Process.Start("http://www.sample-developer.example","\\Windows\\iexplore.exe");
+					Process.Start("http://www.sample-developer.example","Windows/iexplore.exe");
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.radio-directory.example","\\Windows\\iexplore.exe");
+				Process.Start("http://www.radio-directory.example","Windows/iexplore.exe");
 			}
 		}
 

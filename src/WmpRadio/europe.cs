@@ -81,9 +81,9 @@ namespace WmpRadio
             stacje = new string[2000];
             // set up the array
             il = new int[110];
-            // Directory of the executing assembly taken from its CodeBase. It is static, so other
+            // Directory of the executing assembly taken from its Location. It is static, so other
             // code can read it without an instance.
-            sciezkaprogramu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            sciezkaprogramu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // At a 480-pixel width this gives 2. The first column is then 2 pixels wide and the
             // second 436.
             this.x2 = this.ClientSize.Width / 240;

@@ -116,7 +116,7 @@ namespace WmpRadio
 			 // Integer scale factor for height, for example 640 / 160 = 4. Heights under 160 give
 			 // 0.
 			 yy = ((System.Windows.Forms.Control)this).ClientSize.Height / 160;
-            lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             
             this.label2.Location = new Point(0, this.ClientSize.Height - this.label2.Size.Height);
 
@@ -184,7 +184,7 @@ namespace WmpRadio
             }
             // Line n of the language file becomes jezyk[n] for the first 19 lines. Past the end
             // ReadLine returns null, so a short file leaves null entries.
-            streamReader = File.OpenText(lista.sciezkaprogramu + "\\lang\\" + this.jez + ".xml");
+            streamReader = File.OpenText(lista.sciezkaprogramu + "/lang/" + this.jez + ".xml");
             sdfgggve = 0;
             while (sdfgggve < 19)
 			{
@@ -194,7 +194,7 @@ namespace WmpRadio
 			}
             // The first 12 lines are parsed as integers. A non-numeric line throws, and a missing
             // line gives 0. OnPaintBackground uses graf[0..2] and lista_MouseDown uses graf[6..8].
-            StreamReader streamReader2 = File.OpenText(lista.sciezkaprogramu + "\\graph\\configraph.xml");
+            StreamReader streamReader2 = File.OpenText(lista.sciezkaprogramu + "/graph/configraph.xml");
             sdfgggve = 0;
             while (sdfgggve < 12)
             {
@@ -203,8 +203,8 @@ namespace WmpRadio
             }
 
 			this.label2.Text = "ver. " + lista.wersja;
-            lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            Bitmap image = new Bitmap(lista.sciezkaprogramu + "\\graph\\load.jpg");
+            lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            Bitmap image = new Bitmap(lista.sciezkaprogramu + "/graph/load.jpg");
 			this.pictureBox1.Image = (Image)image;
 
             // The 2-second one-shot timer lets the form appear with the splash image before the
@@ -245,8 +245,8 @@ namespace WmpRadio
 
             this.ladowaniedanych();
 
-            rysowanie.pobierz("http://files.radio-portal.example/webradio/resou/radioopen.xml", lista.sciezkaprogramu + "\\radioopen.xml");
-            StreamReader vvvvvvvvgg = File.OpenText(lista.sciezkaprogramu + "\\radioopen.xml");
+            rysowanie.pobierz("http://files.radio-portal.example/webradio/resou/radioopen.xml", lista.sciezkaprogramu + "/radioopen.xml");
+            StreamReader vvvvvvvvgg = File.OpenText(lista.sciezkaprogramu + "/radioopen.xml");
             int jjj2u = 0;
 			while (jjj2u < 6)
 			{
@@ -277,7 +277,7 @@ namespace WmpRadio
                         }
                         catch
                         {
-                            Process.Start(new ProcessStartInfo("http://www.radio-portal.example/windowsmobile.php", @"\Windows\iexplore.exe"));
+                            Process.Start(new ProcessStartInfo("http://www.radio-portal.example/windowsmobile.php", "Windows/iexplore.exe"));
                         }
                     }
 
@@ -286,7 +286,7 @@ namespace WmpRadio
                 // The banner is fetched again when the server's banner name differs from the
                 // stored one or rec.jpg is missing. Only client heights of 320, 640 and 800 have a
                 // banner.
-                if (!(nazwareklamy == nazrek) || !File.Exists(lista.sciezkaprogramu + "\\rec.jpg"))
+                if (!(nazwareklamy == nazrek) || !File.Exists(lista.sciezkaprogramu + "/rec.jpg"))
                 {
                     if (((System.Windows.Forms.Control)this).ClientSize.Height == 320) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama320.jpg");
                     if (((System.Windows.Forms.Control)this).ClientSize.Height == 640) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama640.jpg");
@@ -309,7 +309,7 @@ namespace WmpRadio
           FileStream fileStream = null;
           HttpWebRequest httpWebRequest = null;
           HttpWebResponse httpWebResponse = null;
-            string text = lista.sciezkaprogramu + "\\rec.jpg";
+            string text = lista.sciezkaprogramu + "/rec.jpg";
             string text2 = adres;
 			try
 			{
@@ -346,14 +346,14 @@ namespace WmpRadio
 
 						System.Data.DataSet dataSet = new System.Data.DataSet();
                         dataSet.Tables.Clear();
-                        dataSet.ReadXml("Windows\\owr.xml");
+                        dataSet.ReadXml("Windows/owr.xml");
                         System.Data.DataTable table = dataSet.Tables["con1"];
 
                         System.Data.DataRow rw = table.Rows[0];
                         
                         rw[19] = nazwareklamy;
                         rw.AcceptChanges();
-                        dataSet.WriteXml("Windows\\owr.xml");
+                        dataSet.WriteXml("Windows/owr.xml");
                                     
 
 						
@@ -404,12 +404,12 @@ namespace WmpRadio
             
             // On first run the default owr.xml is only copied and nothing is read, so the list
             // stays empty until the next call.
-            if(!File.Exists("\\Windows\\owr.xml")){
-                File.Copy(lista.sciezkaprogramu + "\\owr.xml", "\\Windows\\owr.xml");
+            if(!File.Exists("Windows/owr.xml")){
+                File.Copy(lista.sciezkaprogramu + "/owr.xml", "Windows/owr.xml");
             }
             else
             {
-                dataSet.ReadXml("\\Windows\\owr.xml");
+                dataSet.ReadXml("Windows/owr.xml");
 
                 System.Data.DataTable table = dataSet.Tables["con1"];
                 System.Data.DataTable table2 = dataSet.Tables["gat"];
@@ -472,12 +472,12 @@ namespace WmpRadio
             sf.Alignment = StringAlignment.Center; // poziomo
             sf.LineAlignment = StringAlignment.Center; // pionowo
 
-            Bitmap bitmap2 = new Bitmap(lista.sciezkaprogramu + "\\graph\\wallpaper.jpg"); // tlo  grafiki
+            Bitmap bitmap2 = new Bitmap(lista.sciezkaprogramu + "/graph/wallpaper.jpg"); // tlo  grafiki
 
             fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height));
 
-            Bitmap bitmap3 = new Bitmap("Windows\\owr_all.png");
-            Bitmap bitmap4 = new Bitmap("Windows\\owr_up.png");
+            Bitmap bitmap3 = new Bitmap("Windows/owr_all.png");
+            Bitmap bitmap4 = new Bitmap("Windows/owr_up.png");
                 int y2 = listView1.Location.Y;
                 int height = listView1.Size.Height;
 
@@ -519,20 +519,20 @@ namespace WmpRadio
             // rec unchanged.
             if (e.X > 0 && e.X < v2 && e.Y > xx2 && e.Y < ClientSize.Height)
             {
-				Bitmap bitmap = new Bitmap("Windows\\owr_menu_press.png");
+				Bitmap bitmap = new Bitmap("Windows/owr_menu_press.png");
 				this.rec = new System.Drawing.Rectangle(0, xx2, v2, b2);
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap, new System.Drawing.Rectangle(0, xx2, v2, b2));
 			}
             if (e.X > v2 && e.X < ClientSize.Width && e.Y > xx2 && e.Y < ClientSize.Height)
             {
-				Bitmap bitmap2 = new Bitmap("Windows\\owr_exit_press.png");
+				Bitmap bitmap2 = new Bitmap("Windows/owr_exit_press.png");
                 this.rec = new System.Drawing.Rectangle(v2, xx2, v2, b2);
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2, xx2, v2, b2));
 			}
             if (e.X > 0 && e.X < xxsdfg2 && e.Y > szczyt  && e.Y < xx2)
             {
                 this.rec = new System.Drawing.Rectangle(0, szczyt, xxsdfg2, b2);
-                Bitmap bitmap2 = new Bitmap("Windows\\owr_minus_press.png");
+                Bitmap bitmap2 = new Bitmap("Windows/owr_minus_press.png");
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(0, szczyt, xxsdfg2, b2));
 
 
@@ -552,7 +552,7 @@ namespace WmpRadio
 
                         dataSet.Tables.Clear();
 
-                        dataSet.ReadXml("Windows\\owr.xml");
+                        dataSet.ReadXml("Windows/owr.xml");
 
                         System.Data.DataTable table = dataSet.Tables["con1"];
                         System.Data.DataTable table2 = dataSet.Tables["gat"];
@@ -592,7 +592,7 @@ namespace WmpRadio
 
                         rw.AcceptChanges();
                         rw2.AcceptChanges();
-                        dataSet.WriteXml("Windows\\owr.xml");
+                        dataSet.WriteXml("Windows/owr.xml");
 
                         
                         dataSet.Dispose();
@@ -610,7 +610,7 @@ namespace WmpRadio
             if (e.X > v2 + xxsdfg2 && e.X < ClientSize.Width && e.Y > szczyt && e.Y < xx2)
             {
                 this.rec = new System.Drawing.Rectangle(v2 + xxsdfg2, szczyt, xxsdfg2, b2);
-                Bitmap bitmap2 = new Bitmap("Windows\\owr_plus_press.png");
+                Bitmap bitmap2 = new Bitmap("Windows/owr_plus_press.png");
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2 + xxsdfg2, szczyt, xxsdfg2, b2));
                 
                 // button3 is moved only as the anchor for the pop-up menu position.
@@ -620,7 +620,7 @@ namespace WmpRadio
             if (e.X > xxsdfg2 && e.X < v2 + xxsdfg2 && e.Y > szczyt && e.Y < xx2)
             {
                 this.rec = new System.Drawing.Rectangle(xxsdfg2, szczyt, v2, b2);
-				Bitmap bitmap000 = new Bitmap("Windows\\owr_play_press.png");
+				Bitmap bitmap000 = new Bitmap("Windows/owr_play_press.png");
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap000, rec);
             }
 			graphics.Dispose();
@@ -665,7 +665,7 @@ namespace WmpRadio
 
                         System.Data.DataSet dataSet = new System.Data.DataSet();
                         dataSet.Tables.Clear();
-                        dataSet.ReadXml("\\Windows\\owr.xml");
+                        dataSet.ReadXml("Windows/owr.xml");
                                
 
                         System.Data.DataTable table = dataSet.Tables["con1"];
@@ -733,12 +733,12 @@ namespace WmpRadio
                             if (this.playkodek == "WMA")
                             {
                                 this.webBrowser1.Url = new System.Uri("http://www.radio-portal.example/play.php?nazwa=" + playnazwa + "&country=" + playkr);
-                                processStartInfo.FileName = "\\Windows\\wmplayer.exe";
+                                processStartInfo.FileName = "Windows/wmplayer.exe";
                             }
                             else
                             {
                                 this.webBrowser1.Url = new System.Uri("http://www.radio-portal.example/play.php?nazwa=" + playnazwa + "&country=" + playkr);
-                                processStartInfo.FileName = lista.sciezkaprogramu + "\\TCPMP\\player.exe";
+                                processStartInfo.FileName = lista.sciezkaprogramu + "/TCPMP/player.exe";
                             }
 							
                             if (this.playlink == null || czylinkstacji(this.playlink))
@@ -935,7 +935,7 @@ namespace WmpRadio
                 }
                 catch
                 {
-                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.radio-portal.example", @"\Windows\iexplore.exe"));
+                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.radio-portal.example", "Windows/iexplore.exe"));
                 }
             }
 
@@ -957,7 +957,7 @@ namespace WmpRadio
                 }
                 catch
                 {
-                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.radio-portal.example", @"\Windows\iexplore.exe"));
+                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.radio-portal.example", "Windows/iexplore.exe"));
                 }
             }
 
@@ -999,7 +999,7 @@ namespace WmpRadio
 
                         dataSet.Tables.Clear();
 
-                        dataSet.ReadXml("Windows\\owr.xml");
+                        dataSet.ReadXml("Windows/owr.xml");
 
                         System.Data.DataTable table = dataSet.Tables["con1"];
                         System.Data.DataTable table2 = dataSet.Tables["gat"];
@@ -1035,7 +1035,7 @@ namespace WmpRadio
 
                         rw.AcceptChanges();
                         rw2.AcceptChanges();
-                        dataSet.WriteXml("Windows\\owr.xml");
+                        dataSet.WriteXml("Windows/owr.xml");
                         dataSet.Dispose();
                         table.Dispose();
                         table2.Dispose();

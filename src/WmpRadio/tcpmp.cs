@@ -110,7 +110,7 @@ namespace WmpRadio
         private void menuItem1_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.ProcessStartInfo startinfo = new System.Diagnostics.ProcessStartInfo();
-            startinfo.FileName = "\\Windows\\iexplore.exe";
+            startinfo.FileName = "Windows/iexplore.exe";
             // The site opens in Pocket Internet Explorer as a separate process.
             startinfo.Arguments = "www.hpcfactor.com";
             System.Diagnostics.Process.Start(startinfo);
@@ -134,7 +134,7 @@ namespace WmpRadio
             Bitmap buforek = new Bitmap(this.ClientSize.Width, this.ClientSize.Height, PixelFormat.Format24bppRgb);
             //graficzny bufor
             Graphics g2 = Graphics.FromImage(buforek);
-            Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "\\graph\\wallpaper.jpg");
+            Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/graph/wallpaper.jpg");
 
             g2.DrawImage(wallpaper, 0, 0, new Rectangle(0, 0, (this.ClientSize.Width), (this.ClientSize.Height)), GraphicsUnit.Pixel);
             ImageAttributes atrybuty = new ImageAttributes();
