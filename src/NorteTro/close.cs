@@ -58,6 +58,7 @@ namespace NorteTro
             OPENwebRadio.rysowanie.srodkowanie();
             // The bottom strip is x2 * 25 high (50 pixels at x2 = 2) and holds the countdown text.
             this.Invalidate(new Rectangle(0, ClientSize.Height - x2 * 25, ClientSize.Width, ClientSize.Height));
+            this.Update();
             grap.DrawString("[ Auto close in " + i + " sek ]", new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(0, ClientSize.Height - x2 * 25, ClientSize.Width, x2 * 25), OPENwebRadio.rysowanie.st1);
             grap.Dispose();
             

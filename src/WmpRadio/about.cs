@@ -202,7 +202,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID","Windows/iexplore.exe");
+				Process.Start("Windows/iexplore.exe","https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID");
 			}
 		}
 
@@ -214,7 +214,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://forum.xda-developers.com/showthread.php?t=772404","Windows/iexplore.exe");
+				Process.Start("Windows/iexplore.exe","http://forum.xda-developers.com/showthread.php?t=772404");
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.youtube.com/user/sampledeveloper#p/u","Windows/iexplore.exe");
+				Process.Start("Windows/iexplore.exe","http://www.youtube.com/user/sampledeveloper#p/u");
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.facebook.com/pages/OPENwebRadio/000000000000000?ref=sgm","Windows/iexplore.exe");
+				Process.Start("Windows/iexplore.exe","http://www.facebook.com/pages/OPENwebRadio/000000000000000?ref=sgm");
 			}
 		}
 
@@ -250,7 +250,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.freewarepocketpc.net/developer-000.html","Windows/iexplore.exe");
+				Process.Start("Windows/iexplore.exe","http://www.freewarepocketpc.net/developer-000.html");
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace WmpRadio
 				}
 				catch
 				{
-					Process.Start("http://www.sample-developer.example","Windows/iexplore.exe");
+					Process.Start("Windows/iexplore.exe","http://www.sample-developer.example");
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace WmpRadio
 			}
 			catch
 			{
-				Process.Start("http://www.radio-directory.example","Windows/iexplore.exe");
+				Process.Start("Windows/iexplore.exe","http://www.radio-directory.example");
 			}
 		}
 

@@ -277,7 +277,7 @@ namespace WmpRadio
                         }
                         catch
                         {
-                            Process.Start(new ProcessStartInfo("http://www.radio-portal.example/windowsmobile.php", "Windows/iexplore.exe"));
+                            Process.Start(new ProcessStartInfo("Windows/iexplore.exe", "http://www.radio-portal.example/windowsmobile.php"));
                         }
                     }
 
@@ -351,7 +351,7 @@ namespace WmpRadio
 
                         System.Data.DataRow rw = table.Rows[0];
                         
-                        rw[19] = nazwareklamy;
+                        rw[17] = nazwareklamy;
                         rw.AcceptChanges();
                         dataSet.WriteXml("Windows/owr.xml");
                                     
@@ -935,7 +935,7 @@ namespace WmpRadio
                 }
                 catch
                 {
-                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.radio-portal.example", "Windows/iexplore.exe"));
+                    System.Diagnostics.Process.Start(new ProcessStartInfo("Windows/iexplore.exe", "http://www.radio-portal.example"));
                 }
             }
 
@@ -957,7 +957,7 @@ namespace WmpRadio
                 }
                 catch
                 {
-                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.radio-portal.example", "Windows/iexplore.exe"));
+                    System.Diagnostics.Process.Start(new ProcessStartInfo("Windows/iexplore.exe", "http://www.radio-portal.example"));
                 }
             }
 
