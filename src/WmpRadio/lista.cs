@@ -1105,6 +1105,13 @@ namespace WmpRadio
 
         }
 
+        private void menuItem19_Click(object sender, System.EventArgs e)
+        {
+            New_station ns = new New_station();
+            ns.ShowDialog();
+            this.Activate();
+        }
+
         private void menuItem20_Click(object sender, System.EventArgs e)
         {
 
@@ -1272,6 +1279,7 @@ namespace WmpRadio
             // menuItem19
             // 
             resources.ApplyResources(this.menuItem19, "menuItem19");
+            this.menuItem19.Click += new System.EventHandler(this.menuItem19_Click);
             // 
             // menuItem20
             // 
