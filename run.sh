@@ -10,6 +10,7 @@ port_file=$(mktemp)
 python3 "$here/stubs/server.py" 0 > "$port_file" &
 server=$!
 trap 'kill $server; rm -f "$port_file"' EXIT
+trap 'exit 1' INT TERM HUP
 while [ ! -s "$port_file" ]; do kill -0 $server; sleep 0.1; done
 cd "$out"
 http_proxy="http://127.0.0.1:$(cat "$port_file")" mono WmpRadio.exe

@@ -42,7 +42,8 @@ namespace WmpRadio.Tests
             server.ErrorDataReceived += (s, e) => { };
             server.BeginErrorReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", int.Parse(server.StandardOutput.ReadLine()));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
+            // xunit runs the tests in an AppDomain of their own, which is unloaded at the end.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
             // The tests run no message loop, so one runs only in a message box, a dialog or a
             // menu: that waits for a person, so the test fails at once instead.
             Application.Idle += (s, e) => throw new InvalidOperationException("A modal window waits for a person.");
