@@ -24,7 +24,8 @@ namespace NorteTro
             // width.
             x2 = ClientSize.Width / 240;
             sciezkaprogramu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            // Without the splash image the whole application exits, not just this form.
+            // Without the splash image this form closes at once. It shows only while lista closes,
+            // so the application ends with it.
             if (File.Exists(sciezkaprogramu + "/rec.jpg"))
             {
                 try
@@ -42,7 +43,7 @@ namespace NorteTro
                     Close();
                 }
             }
-            else Application.Exit();
+            else Close();
             
         }
         /// <summary>

@@ -65,10 +65,11 @@ namespace WmpRadio.Tests
         /// <summary>The advert screen after its Load. The program shows it modally, where Close
         /// only ends the dialog; here a close is counted and cancelled, so the form stays as it
         /// would.</summary>
-        static NorteTro.close OpenAdvert(out System.Func<int> closes)
+        static NorteTro.close OpenAdvert(out System.Func<int> closes, bool banner = true)
         {
             NewWorkingFolder();
-            File.Copy(Path.Combine(Www, "webradio/resou/reklama320.jpg"), Path.Combine(ProgramFolder, "rec.jpg"));
+            if (banner)
+                File.Copy(Path.Combine(Www, "webradio/resou/reklama320.jpg"), Path.Combine(ProgramFolder, "rec.jpg"));
             lista.sciezkaprogramu = ProgramFolder;
             NorteTro.close.i = 10;
             var form = new NorteTro.close();
@@ -76,7 +77,8 @@ namespace WmpRadio.Tests
             form.FormClosing += (s, e) => { closed++; e.Cancel = true; };
             closes = () => closed;
             form.Show();
-            NorteTro.close.atimers.Enabled = false;
+            if (banner)
+                NorteTro.close.atimers.Enabled = false;
             return form;
         }
 
@@ -92,6 +94,15 @@ namespace WmpRadio.Tests
                 Raise(form, "timer1_Tick");
                 Assert.Equal(1, closes());
             }
+        }
+
+        [Fact]
+        public void WithoutABannerTheAdvertScreenClosesAtOnce()
+        {
+            // The program shows it while the favourites screen closes.
+            using (OpenLista())
+            using (OpenAdvert(out var closes, banner: false))
+                Assert.Equal(1, closes());
         }
 
         [Fact]
