@@ -67,8 +67,7 @@ namespace WmpRadio.Tests
                     Press(form, Area(form, 0.1f, false));
                 else
                     Raise(form, "menuItem8_Click_2");
-                Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM" },
-                    Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM" }, Names(form));
             }
             Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM", "0" }, Slots("con1").Take(3));
             Assert.Equal(new[] { "Poland", "Australia", "0" }, Slots("gat").Take(3));

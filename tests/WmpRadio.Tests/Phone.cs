@@ -60,6 +60,12 @@ namespace WmpRadio.Tests
             return new Point((int)(form.ClientSize.Width * across), top + row / 2 + (lowerRow ? row : 0));
         }
 
+        /// <summary>The names the favourites screen lists, in its order.</summary>
+        public static string[] Names(lista form)
+        {
+            return Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+        }
+
         /// <summary>A new working folder holding the phone's Windows folder, in place of the
         /// last one, with nothing left in the program's folder from an earlier test.</summary>
         public static void NewWorkingFolder()

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static WmpRadio.Tests.Phone;
@@ -11,11 +10,6 @@ namespace WmpRadio.Tests
     /// screen on exit.</summary>
     public class StartTests
     {
-        static string[] Names(lista form)
-        {
-            return Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
-        }
-
         [Fact]
         public void FavouritesComeFromOwrXmlWhichTheFirstRunCopies()
         {
