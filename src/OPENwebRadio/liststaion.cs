@@ -372,9 +372,8 @@ namespace OPENwebRadio
 
         private void menuItem2_Click(object sender, System.EventArgs e)
         {
-            // The position of the selected item is used directly as a row index into the freshly
-            // downloaded file. The list must therefore hold the rows in file order for the right
-            // station to play.
+            // The selected station is looked up by name in the freshly downloaded file. A search
+            // keeps the file order, so its row is the first at or after its position with that name.
             for (int a = 0; a < listView1.Items.Count; a++)
             {if (listView1.Items[a].Selected)
                 {
@@ -391,7 +390,11 @@ namespace OPENwebRadio
                         DataTable tb1 = ds.Tables[0];
 
                         DataRow tr = tb1.Rows[0];
-                        tr = tb1.Rows[a];
+                        for (int d = a; d < tb1.Rows.Count; d++)
+                        {
+                            tr = tb1.Rows[d];
+                            if (tr[0].ToString() == listView1.Items[a].Text) break;
+                        }
 
                         string nazwa = tr[0].ToString();
                         string adres = tr[1].ToString();

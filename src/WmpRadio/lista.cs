@@ -86,6 +86,11 @@ namespace WmpRadio
 
         public lista()
 		{
+            jezyk = new string[25];
+            // lista_Load refills indices 0–18 from the language file, so this value at index 9
+            // lasts only until then. It is set before InitializeComponent, whose layout can
+            // raise Resize in landscape.
+            jezyk[9] = "This option is not horizontal assets";
 			this.InitializeComponent();
             this.AppSession = new Microsoft.WindowsMobile.PocketOutlook.OutlookSession();
             this.emailac = new Microsoft.WindowsMobile.PocketOutlook.EmailMessage();
@@ -93,10 +98,6 @@ namespace WmpRadio
 			this.rad = new string[20];
 			this.gatunek = new string[20];
 			this.program = new string[20];
-            jezyk = new string[25];
-            // lista_Load refills indices 0–18 from the language file, so this value at index 9
-            // lasts only until then.
-            jezyk[9] = "This option is not horizontal assets";
            
             graf = new int[16];
             

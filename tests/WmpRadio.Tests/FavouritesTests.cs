@@ -107,14 +107,14 @@ namespace WmpRadio.Tests
             lista.ilestacji = 49;
             var screen = typeof(Screen).GetField("bounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             var portrait = Screen.PrimaryScreen.Bounds;
-            using (var form = OpenLista())
-            using (var countries = Open<europe>())
+            // The phone is in landscape before the program starts, when no language is read yet.
+            lista.jezyk = null;
+            screen.SetValue(Screen.PrimaryScreen, new Rectangle(0, 0, portrait.Height, portrait.Width));
+            try
             {
-                try
+                using (var form = OpenLista())
+                using (var countries = Open<europe>())
                 {
-                    screen.SetValue(Screen.PrimaryScreen, new Rectangle(0, 0, portrait.Height, portrait.Width));
-                    Raise(form, "lista_Resize");
-                    Raise(countries, "config_Resize");
                     // The label fills the form in front of the list.
                     var label = Field<Label>(form, "label3");
                     Assert.True(label.Visible);
@@ -124,17 +124,19 @@ namespace WmpRadio.Tests
                     Assert.True(Field<Label>(countries, "label1").Visible);
                     Assert.Contains(lista.wersja, Field<Label>(countries, "label1").Text);
                     Assert.False(countries.listView2.Visible);
-                }
-                finally
-                {
+
                     screen.SetValue(Screen.PrimaryScreen, portrait);
+                    Raise(form, "lista_Resize");
+                    Raise(countries, "config_Resize");
+                    Assert.False(label.Visible);
+                    Assert.True(Field<ListView>(form, "listView1").Visible);
+                    Assert.False(Field<Label>(countries, "label1").Visible);
+                    Assert.True(countries.listView2.Visible);
                 }
-                Raise(form, "lista_Resize");
-                Raise(countries, "config_Resize");
-                Assert.False(Field<Label>(form, "label3").Visible);
-                Assert.True(Field<ListView>(form, "listView1").Visible);
-                Assert.False(Field<Label>(countries, "label1").Visible);
-                Assert.True(countries.listView2.Visible);
+            }
+            finally
+            {
+                screen.SetValue(Screen.PrimaryScreen, portrait);
             }
         }
     }

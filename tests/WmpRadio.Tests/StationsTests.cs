@@ -74,14 +74,20 @@ namespace WmpRadio.Tests
         }
 
         [Theory]
-        [InlineData("Poland", 0, "wmplayer.exe http://stream.radio-wisla.example/live.wma")]
-        [InlineData("Poland", 2, "player.exe http://stream.radio-baltyk.example/live.aac")]
-        [InlineData("Texas", 3, null)]
-        public void ListenStartsThePlayerOfTheStationsFormatOrNothingForARelativeAddress(string country, int station, string started)
+        [InlineData("Poland", null, 0, "wmplayer.exe http://stream.radio-wisla.example/live.wma")]
+        [InlineData("Poland", null, 2, "player.exe http://stream.radio-baltyk.example/live.aac")]
+        [InlineData("Poland", "jazz", 0, "player.exe http://stream.jazz-krakow.example/jazz.mp3")]
+        [InlineData("Texas", null, 3, null)]
+        public void ListenStartsThePlayerOfTheStationsFormatOrNothingForARelativeAddress(string country, string search, int station, string started)
         {
             NewWorkingFolder();
             using (var form = OpenStations(country))
             {
+                if (search != null)
+                {
+                    Field<TextBox>(form, "textBox1").Text = search;
+                    Raise(form, "button1_Click");
+                }
                 Field<ListView>(form, "listView1").Items[station].Selected = true;
                 Raise(form, "menuItem2_Click");
             }
