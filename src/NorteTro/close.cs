@@ -48,20 +48,29 @@ namespace NorteTro
         }
         /// <summary>
         /// Ticks once a second starting from 10. The label counts 9 down to 1, and the tenth tick
-        /// closes the form, about ten seconds after load.
+        /// stops the timer and closes the form, about ten seconds after load.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
             atimers.Interval = 1000;
-            if (i == 1) Close();
+            if (i == 1)
+            {
+                atimers.Enabled = false;
+                Close();
+                return;
+            }
             i--;
             Graphics grap = this.CreateGraphics();
             OPENwebRadio.rysowanie.srodkowanie();
             // The bottom strip is x2 * 25 high (50 pixels at x2 = 2) and holds the countdown text.
             this.Invalidate(new Rectangle(0, ClientSize.Height - x2 * 25, ClientSize.Width, ClientSize.Height));
             this.Update();
-            grap.DrawString("[ Auto close in " + i + " sek ]", new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(0, ClientSize.Height - x2 * 25, ClientSize.Width, x2 * 25), OPENwebRadio.rysowanie.st1);
+            Font font = new Font("Verdana", 8, FontStyle.Regular);
+            SolidBrush brush = new SolidBrush(Color.Black);
+            grap.DrawString("[ Auto close in " + i + " sek ]", font, brush, new RectangleF(0, ClientSize.Height - x2 * 25, ClientSize.Width, x2 * 25), OPENwebRadio.rysowanie.st1);
             grap.Dispose();
+            font.Dispose();
+            brush.Dispose();
             
         }
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -103,6 +112,7 @@ namespace NorteTro
             b = e.X <= 0 || e.X >= ClientSize.Width || e.Y <= ClientSize.Height - x2 * 50 || e.Y >= ClientSize.Height;
             if (!b)
             {
+                atimers.Enabled = false;
                 Close();
             }
         }

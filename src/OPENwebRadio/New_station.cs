@@ -68,6 +68,7 @@ namespace OPENwebRadio
             backg.DrawString("Usa", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(colprzycisk), new RectangleF(x2 * 20, ClientSize.Height / 7 * 6, ClientSize.Width / 5 * 4, ClientSize.Height / 10), rysowanie.st1);
             e.Graphics.DrawImage(backbuffer, 0, 0);
             wallpaper.Dispose();
+            buttony.Dispose();
             backbuffer.Dispose();
             backg.Dispose();
             rysowanie.st1.Dispose();
@@ -89,51 +90,54 @@ namespace OPENwebRadio
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
-            Graphics gg;
+            Graphics gg = null;
             // The bounds are exclusive, so a tap exactly on a band edge presses nothing and leaves
             // rec unchanged.
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 && e.Y < ClientSize.Height / 7 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 && e.Y < ClientSize.Height / 7 + ClientSize.Height / 10)
             {
                 rec = new Rectangle(x2 * 20, ClientSize.Height / 7, x2 * 200, ClientSize.Height / 10);
                 gg = CreateGraphics();
                 fenletia.grafika.DrawImageTransparent(gg, przyciskw, new Rectangle(x2 * 20, ClientSize.Height / 7, x2 * 200, ClientSize.Height / 10));
                 gg.DrawString("Africa", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 2 && e.Y < ClientSize.Height / 7 * 2 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 2 && e.Y < ClientSize.Height / 7 * 2 + ClientSize.Height / 10)
             {
                 rec = new Rectangle(x2 * 20, ClientSize.Height / 7 * 2, x2 * 200, ClientSize.Height / 10);
                 gg = CreateGraphics();
                 fenletia.grafika.DrawImageTransparent(gg, przyciskw, new Rectangle(x2 * 20, ClientSize.Height / 7 * 2, x2 * 200, ClientSize.Height / 10));
                 gg.DrawString("Asia", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7 * 2, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 3 && e.Y < ClientSize.Height / 7 * 3 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 3 && e.Y < ClientSize.Height / 7 * 3 + ClientSize.Height / 10)
             {
                 rec = new Rectangle(x2 * 20, ClientSize.Height / 7 * 3, x2 * 200, ClientSize.Height / 10);
                 gg = CreateGraphics();
                 fenletia.grafika.DrawImageTransparent(gg, przyciskw, new Rectangle(x2 * 20, ClientSize.Height / 7 * 3, x2 * 200, ClientSize.Height / 10));
                 gg.DrawString("America", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7 * 3, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 4 && e.Y < ClientSize.Height / 7 * 4 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 4 && e.Y < ClientSize.Height / 7 * 4 + ClientSize.Height / 10)
             {
                 rec = new Rectangle(x2 * 20, ClientSize.Height / 7 * 4, x2 * 200, ClientSize.Height / 10);
                 gg = CreateGraphics();
                 fenletia.grafika.DrawImageTransparent(gg, przyciskw, new Rectangle(x2 * 20, ClientSize.Height / 7 * 4, x2 * 200, ClientSize.Height / 10));
-                gg.DrawString("Europa", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7 * 4, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
+                gg.DrawString("Europe", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7 * 4, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 5 && e.Y < ClientSize.Height / 7 * 5 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 5 && e.Y < ClientSize.Height / 7 * 5 + ClientSize.Height / 10)
             {
                 rec = new Rectangle(x2 * 20, ClientSize.Height / 7 * 5, x2 * 200, ClientSize.Height / 10);
                 gg = CreateGraphics();
                 fenletia.grafika.DrawImageTransparent(gg, przyciskw, new Rectangle(x2 * 20, ClientSize.Height / 7 * 5, x2 * 200, ClientSize.Height / 10));
                 gg.DrawString("Music", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7 * 5, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 6 && e.Y < ClientSize.Height / 7 * 6 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 6 && e.Y < ClientSize.Height / 7 * 6 + ClientSize.Height / 10)
             {
                 rec = new Rectangle(x2 * 20, ClientSize.Height / 7 * 6, x2 * 200, ClientSize.Height / 10);
                 gg = CreateGraphics();
                 fenletia.grafika.DrawImageTransparent(gg, przyciskw, new Rectangle(x2 * 20, ClientSize.Height / 7 * 6, x2 * 200, ClientSize.Height / 10));
                 gg.DrawString("Usa", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(col), new RectangleF(x2 * 20, ClientSize.Height / 7 * 6, ClientSize.Width / 5 * 4, ClientSize.Height / 10), stringFormat);
             }
+            if (gg != null) gg.Dispose();
+            przyciskw.Dispose();
+            stringFormat.Dispose();
         }
 
        
@@ -146,30 +150,30 @@ namespace OPENwebRadio
             // Restores the normal button image over the last pressed row. Before the first press
             // rec is empty, so nothing is repainted.
             Invalidate(rec);
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 && e.Y < ClientSize.Height / 7 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 && e.Y < ClientSize.Height / 7 + ClientSize.Height / 10)
             {
                 // The remote file and its local copy share a name, under the resou folder of the
                 // program directory.
                 rysowanie.pobierz("http://stations.example/webradio/resou/africa.xml", WmpRadio.lista.sciezkaprogramu + "/resou/africa.xml");
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 2 && e.Y < ClientSize.Height / 7 * 2 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 2 && e.Y < ClientSize.Height / 7 * 2 + ClientSize.Height / 10)
             {
                 rysowanie.pobierz("http://stations.example/webradio/resou/asia.xml", WmpRadio.lista.sciezkaprogramu + "/resou/asia.xml");
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 3 && e.Y < ClientSize.Height / 7 * 3 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 3 && e.Y < ClientSize.Height / 7 * 3 + ClientSize.Height / 10)
             {
                 rysowanie.pobierz("http://stations.example/webradio/resou/america1.xml", WmpRadio.lista.sciezkaprogramu + "/resou/america1.xml");
 
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 4 && e.Y < ClientSize.Height / 7 * 4 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 4 && e.Y < ClientSize.Height / 7 * 4 + ClientSize.Height / 10)
             {
                 rysowanie.pobierz("http://stations.example/webradio/resou/europa.xml", WmpRadio.lista.sciezkaprogramu + "/resou/europa.xml");
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 5 && e.Y < ClientSize.Height / 7 * 5 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 5 && e.Y < ClientSize.Height / 7 * 5 + ClientSize.Height / 10)
             {
                 rysowanie.pobierz("http://stations.example/webradio/resou/radio.xml", WmpRadio.lista.sciezkaprogramu + "/resou/radio.xml");
             }
-            if (e.X > x2 * 20 && e.X < x2 * 200 && e.Y > ClientSize.Height / 7 * 6 && e.Y < ClientSize.Height / 7 * 6 + ClientSize.Height / 10)
+            if (e.X > x2 * 20 && e.X < x2 * 220 && e.Y > ClientSize.Height / 7 * 6 && e.Y < ClientSize.Height / 7 * 6 + ClientSize.Height / 10)
             {
                 rysowanie.pobierz("http://stations.example/webradio/resou/usa.xml", WmpRadio.lista.sciezkaprogramu + "/resou/usa.xml");
             }

@@ -316,9 +316,10 @@ namespace OPENwebRadio
 
               HttpWebRequest myrequest1 = WebRequest.Create("http://www.stationlist.example/winmo/" +
                   this.Text.ToLower() + ".xml") as HttpWebRequest;
-              HttpWebResponse response = myrequest1.GetResponse() as HttpWebResponse;
+              HttpWebResponse response = null;
               
               try{
+                  response = myrequest1.GetResponse() as HttpWebResponse;
                   DataSet ds = new DataSet();
                   ds.Tables.Clear();
                   ds.ReadXml(response.GetResponseStream());
@@ -358,6 +359,11 @@ namespace OPENwebRadio
                   tb1.Dispose();
 
               }
+              catch
+              {
+                  // As in Load: no answer, or a file with no tables, shows the connection error.
+                  MessageBox.Show("Error in connetion. Try again", " Error ");
+              }
               finally
               {
                   // The response is disposed even when reading or filtering throws.
@@ -377,12 +383,13 @@ namespace OPENwebRadio
             for (int a = 0; a < listView1.Items.Count; a++)
             {if (listView1.Items[a].Selected)
                 {
-                    HttpWebRequest myrequest1 = WebRequest.Create("http://www.stationlist.example/winmo/" + WmpRadio.europe.nazwakraju +
+                    HttpWebRequest myrequest1 = WebRequest.Create("http://www.stationlist.example/winmo/" + WmpRadio.europe.nazwakraju.ToLower() +
                         ".xml") as HttpWebRequest;
-                    HttpWebResponse response = myrequest1.GetResponse() as HttpWebResponse;
+                    HttpWebResponse response = null;
 
                     try
                     {
+                        response = myrequest1.GetResponse() as HttpWebResponse;
                         DataSet ds = new DataSet();
                         ds.Tables.Clear();
                         ds.ReadXml(response.GetResponseStream());
@@ -426,17 +433,21 @@ namespace OPENwebRadio
                         // play online.
                         if(format=="WMA")
                         {
-                        webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + nazwa + "&country="+this.Text.ToLower()+"&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
+                        webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + System.Uri.EscapeDataString(nazwa) + "&country="+this.Text.ToLower()+"&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
                         startinfo.FileName = "Windows/wmplayer.exe";
                         }
                         else
                         {
-                            webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + nazwa + "&country=" + this.Text.ToLower() + "&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
+                            webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + System.Uri.EscapeDataString(nazwa) + "&country=" + this.Text.ToLower() + "&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
                             startinfo.FileName = WmpRadio.lista.sciezkaprogramu + "/TCPMP/player.exe";
                         }
                         // Process.Start is called without waiting, so the form stays responsive
                         // while the player runs.
                         System.Diagnostics.Process.Start(startinfo);
+                    }
+                    catch (WebException)
+                    {
+                        MessageBox.Show("Error in connetion. Try again", " Error ");
                     }
                     finally
                     {
@@ -452,8 +463,9 @@ namespace OPENwebRadio
         private void menuItem3_Click(object sender, System.EventArgs e)
         {
        
-            menuItem12.Enabled =false   ;
+            menuItem3.Enabled =false   ;
           fenletia.grafika.SetThemeStyle(listView1);
+          listView1.Columns.Clear();
           listView1.Columns.Add("", x2 * 180, System.Windows.Forms.HorizontalAlignment.Left);
           listView1.Columns.Add("", x2 * 70, System.Windows.Forms.HorizontalAlignment.Left);
           listView1.Columns.Add("", x2 * 40, System.Windows.Forms.HorizontalAlignment.Center);

@@ -30,7 +30,11 @@ namespace OPENwebRadio
 
             fenletia.grafika.DrawRoundedRectangle(gx, obramowanie, tlo, rec, zaokraglenie);
             
-            gx.DrawString(napis, new Font("Verdana", rozczcionki, FontStyle.Regular), new System.Drawing.SolidBrush(colnapisu), recF, st1);
+            Font czcionka = new Font("Verdana", rozczcionki, FontStyle.Regular);
+            System.Drawing.SolidBrush pedzel = new System.Drawing.SolidBrush(colnapisu);
+            gx.DrawString(napis, czcionka, pedzel, recF, st1);
+            czcionka.Dispose();
+            pedzel.Dispose();
 
             gx.Dispose();
             st1.Dispose();
@@ -46,7 +50,11 @@ namespace OPENwebRadio
             
             fenletia.grafika.DrawGradientRoundedRectangleAlpha(gx, rec, start1, stop1, obramowanie, zaokraglenie, przez);
 
-            gx.DrawString(napis, new Font("Verdana", rozczcionki, FontStyle.Regular), new System.Drawing.SolidBrush(colnapisu), recF, st1);
+            Font czcionka = new Font("Verdana", rozczcionki, FontStyle.Regular);
+            System.Drawing.SolidBrush pedzel = new System.Drawing.SolidBrush(colnapisu);
+            gx.DrawString(napis, czcionka, pedzel, recF, st1);
+            czcionka.Dispose();
+            pedzel.Dispose();
             
             gx.Dispose();
             st1.Dispose();

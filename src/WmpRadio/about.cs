@@ -175,20 +175,32 @@ namespace WmpRadio
 
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Center;
+			Font font14 = new Font("Verdana", 14, FontStyle.Regular);
+			Font font12 = new Font("Verdana", 12, FontStyle.Regular);
+			SolidBrush wheat = new SolidBrush(Color.Wheat);
+			SolidBrush tekst = new SolidBrush(coltekst);
 			// Three centered lines stacked y2*8 apart, each y2*8 tall, so they never overlap. With
 			// y2 = 4 their tops are 8, 40 and 72.
-			tokid.DrawString("OPENWEBRADIO", new Font("Verdana", 14, FontStyle.Regular), new SolidBrush(Color.Wheat), new RectangleF(x2*45, y2*2, this.ClientSize.Width-x2*45, y2*8), sf); 
-			tokid.DrawString(lista.wersja, new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(Color.Wheat), new RectangleF(x2*45, y2*10, this.ClientSize.Width-x2*45, y2*8), sf); 
-			tokid.DrawString("© 2011 Jan Sample", new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(Color.Wheat), new RectangleF(x2*45, y2*18, this.ClientSize.Width-x2*45, y2*8), sf); 
+			tokid.DrawString("OPENWEBRADIO", font14, wheat, new RectangleF(x2*45, y2*2, this.ClientSize.Width-x2*45, y2*8), sf); 
+			tokid.DrawString(lista.wersja, font12, wheat, new RectangleF(x2*45, y2*10, this.ClientSize.Width-x2*45, y2*8), sf); 
+			tokid.DrawString("© 2011 Jan Sample", font12, wheat, new RectangleF(x2*45, y2*18, this.ClientSize.Width-x2*45, y2*8), sf); 
 			// The description block starts one fifth down the client area, 107 pixels at a height
 			// of 536.
 			tokid.DrawString("\nThe program is used to listen to the internet radio form located around the world. \n Database of radio comes from www.radio-directory.example and has over 7000 stations.\n " + 
-				"For more information and skin see the XDA forum or www.radio-directory.example."  , new Font("Verdana", 12, FontStyle.Regular), new SolidBrush(coltekst), new RectangleF(x2*5, this.ClientSize.Height/5, this.ClientSize.Width-x2*10, this.ClientSize.Height-this.ClientSize.Height/9), sf); 
+				"For more information and skin see the XDA forum or www.radio-directory.example."  , font12, tekst, new RectangleF(x2*5, this.ClientSize.Height/5, this.ClientSize.Width-x2*10, this.ClientSize.Height-this.ClientSize.Height/9), sf); 
 			grafika.DrawImageTransparent(tokid,logo, new Rectangle(x2*45,this.ClientSize.Height-x2*10-logo.Height, logo.Width,logo.Height));
 			e.Graphics.DrawImage(canvas, 0, 0);
 			logo2.Dispose();
 			canvas.Dispose();
 			ikona.Dispose();
+			logo.Dispose();
+			tokid.Dispose();
+			ia.Dispose();
+			sf.Dispose();
+			font14.Dispose();
+			font12.Dispose();
+			wheat.Dispose();
+			tekst.Dispose();
 		}
 
 

@@ -180,6 +180,7 @@ namespace WmpRadio
                        nazwakraju = nazwastacji[i];  
                     liststaion wyborlisty = new liststaion();
                     wyborlisty.ShowDialog();
+                    wyborlisty.Dispose();
                     i = listView2.Items.Count;
                 }
             }
@@ -187,12 +188,15 @@ namespace WmpRadio
 
         /// <summary>
         /// Opens the station list with whatever nazwakraju already holds. Because it is static,
-        /// that may be a name chosen in an earlier instance, or null if none was chosen.
+        /// that may be a name chosen in an earlier instance. Before any country is chosen it
+        /// opens nothing.
         /// </summary>
         private void menuItem1_Click(object sender, EventArgs e)
         {
+            if (nazwakraju == null) return;
             liststaion wyborlisty = new liststaion();
             wyborlisty.ShowDialog();
+            wyborlisty.Dispose();
         }
 
         #region Windows Form Designer generated code

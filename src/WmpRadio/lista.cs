@@ -155,7 +155,7 @@ namespace WmpRadio
             {
                 this.jez = "Croatian";
             }
-            if (System.Globalization.CultureInfo.CurrentCulture.ToString() == "cz-CZ")
+            if (System.Globalization.CultureInfo.CurrentCulture.ToString() == "cs-CZ")
             {
                 this.jez = "Czech";
             }
@@ -193,6 +193,7 @@ namespace WmpRadio
 				jezyk[sdfgggve] = streamReader.ReadLine();
                 sdfgggve++;
 			}
+            streamReader.Close();
             // The first 12 lines are parsed as integers. A non-numeric line throws, and a missing
             // line gives 0. OnPaintBackground uses graf[0..2] and lista_MouseDown uses graf[6..8].
             StreamReader streamReader2 = File.OpenText(lista.sciezkaprogramu + "/graph/configraph.xml");
@@ -202,6 +203,7 @@ namespace WmpRadio
                 graf[sdfgggve] = System.Convert.ToInt16(streamReader2.ReadLine());
                 sdfgggve++;
             }
+            streamReader2.Close();
 
 			this.label2.Text = "ver. " + lista.wersja;
             lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -247,6 +249,10 @@ namespace WmpRadio
             this.ladowaniedanych();
 
             rysowanie.pobierz("http://files.radio-portal.example/webradio/resou/radioopen.xml", lista.sciezkaprogramu + "/radioopen.xml");
+            // Without a connection on the first start there is no file to read, and the checks
+            // below are skipped.
+            if (File.Exists(lista.sciezkaprogramu + "/radioopen.xml"))
+            {
             StreamReader vvvvvvvvgg = File.OpenText(lista.sciezkaprogramu + "/radioopen.xml");
             int jjj2u = 0;
 			while (jjj2u < 6)
@@ -254,6 +260,8 @@ namespace WmpRadio
 				this.rad[jjj2u] = vvvvvvvvgg.ReadLine();
 				jjj2u++;
 			}
+            vvvvvvvvgg.Close();
+            }
 			string value = this.rad[2];
 			this.nazwareklamy = this.rad[3];
 			www = this.rad[4];
@@ -496,6 +504,9 @@ namespace WmpRadio
             graphics.Dispose();
             sf.Dispose();
             bitmap.Dispose();
+            bitmap2.Dispose();
+            bitmap3.Dispose();
+            bitmap4.Dispose();
         }
 
 		private void lista_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -523,18 +534,21 @@ namespace WmpRadio
 				Bitmap bitmap = new Bitmap("Windows/owr_menu_press.png");
 				this.rec = new System.Drawing.Rectangle(0, xx2, v2, b2);
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap, new System.Drawing.Rectangle(0, xx2, v2, b2));
+                bitmap.Dispose();
 			}
             if (e.X > v2 && e.X < ClientSize.Width && e.Y > xx2 && e.Y < ClientSize.Height)
             {
 				Bitmap bitmap2 = new Bitmap("Windows/owr_exit_press.png");
                 this.rec = new System.Drawing.Rectangle(v2, xx2, v2, b2);
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2, xx2, v2, b2));
+                bitmap2.Dispose();
 			}
             if (e.X > 0 && e.X < xxsdfg2 && e.Y > szczyt  && e.Y < xx2)
             {
                 this.rec = new System.Drawing.Rectangle(0, szczyt, xxsdfg2, b2);
                 Bitmap bitmap2 = new Bitmap("Windows/owr_minus_press.png");
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(0, szczyt, xxsdfg2, b2));
+                bitmap2.Dispose();
 
 
                 // Deletion happens on press, not on release as with play, menu and exit. List
@@ -583,9 +597,9 @@ namespace WmpRadio
                                     rw3[j] = rw3[j + 1];
                                 }
 
-                                rw[15] = "0";
-                                rw2[15] = "0";
-                                rw3[15] = "0";
+                                rw[14] = "0";
+                                rw2[14] = "0";
+                                rw3[14] = "0";
 
                             }
                         }
@@ -613,6 +627,7 @@ namespace WmpRadio
                 this.rec = new System.Drawing.Rectangle(v2 + xxsdfg2, szczyt, xxsdfg2, b2);
                 Bitmap bitmap2 = new Bitmap("Windows/owr_plus_press.png");
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2 + xxsdfg2, szczyt, xxsdfg2, b2));
+                bitmap2.Dispose();
                 
                 // button3 is moved only as the anchor for the pop-up menu position.
                 this.button3.Location = new Point(0, this.ClientSize.Height / 2);
@@ -623,6 +638,7 @@ namespace WmpRadio
                 this.rec = new System.Drawing.Rectangle(xxsdfg2, szczyt, v2, b2);
 				Bitmap bitmap000 = new Bitmap("Windows/owr_play_press.png");
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap000, rec);
+                bitmap000.Dispose();
             }
 			graphics.Dispose();
             rysowanie.st1.Dispose();
@@ -684,10 +700,14 @@ namespace WmpRadio
                         table3.Dispose();
 
 
+                        // Reset for each play, so a station missing from the list, or a list
+                        // that can't be had, never plays the link of an earlier one.
+                        this.playlink = null;
 							HttpWebRequest httpWebRequest = WebRequest.Create("http://www.radio-portal.example/winmo/" + this.playkr + ".xml") as HttpWebRequest;
-							HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
+							HttpWebResponse httpWebResponse = null;
 							try
 							{
+								httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
 								System.Data.DataSet dataSet2 = new System.Data.DataSet();
 								dataSet2.Tables.Clear();
 								dataSet2.ReadXml(httpWebResponse.GetResponseStream());
@@ -717,6 +737,10 @@ namespace WmpRadio
                                 table4.Dispose();
 
 							}
+							catch (WebException)
+							{
+								// playlink stays null, so the message below reports it.
+							}
 							finally
 							{
 								if (httpWebResponse != null)
@@ -733,16 +757,16 @@ namespace WmpRadio
                             // replaced in both branches.
                             if (this.playkodek == "WMA")
                             {
-                                this.webBrowser1.Url = new System.Uri("http://www.radio-portal.example/play.php?nazwa=" + playnazwa + "&country=" + playkr);
+                                this.webBrowser1.Url = new System.Uri("http://www.radio-portal.example/play.php?nazwa=" + System.Uri.EscapeDataString(playnazwa) + "&country=" + playkr);
                                 processStartInfo.FileName = "Windows/wmplayer.exe";
                             }
                             else
                             {
-                                this.webBrowser1.Url = new System.Uri("http://www.radio-portal.example/play.php?nazwa=" + playnazwa + "&country=" + playkr);
+                                this.webBrowser1.Url = new System.Uri("http://www.radio-portal.example/play.php?nazwa=" + System.Uri.EscapeDataString(playnazwa) + "&country=" + playkr);
                                 processStartInfo.FileName = lista.sciezkaprogramu + "/TCPMP/player.exe";
                             }
 							
-                            if (this.playlink == null || czylinkstacji(this.playlink))
+                            if (this.playlink != null && czylinkstacji(this.playlink))
                             {
                                 System.Diagnostics.Process.Start(processStartInfo);
                             }
@@ -972,7 +996,7 @@ namespace WmpRadio
             }
             catch
             {
-                System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.author-site.example", @"\Windows\iexplore.exe"));
+                System.Diagnostics.Process.Start(new ProcessStartInfo("Windows/iexplore.exe", "http://www.author-site.example"));
             }
         }
 
@@ -1026,9 +1050,9 @@ namespace WmpRadio
                                     rw3[j] = rw3[j + 1];
                                 }
 
-                                rw[15] = "0";
-                                rw2[15] = "0";
-                                rw3[15] = "0";
+                                rw[14] = "0";
+                                rw2[14] = "0";
+                                rw3[14] = "0";
 
                             }
                         }

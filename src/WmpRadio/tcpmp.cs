@@ -148,15 +148,24 @@ namespace WmpRadio
             style.Alignment = StringAlignment.Center;
 
 
+            Font font = new System.Drawing.Font("Verdana", 11f, System.Drawing.FontStyle.Regular);
+            SolidBrush brush = new SolidBrush(coltekst);
             // The text area leaves a 10-pixel margin on each side and skips the bottom sixth of
             // the form. For a 536-pixel client height, 536 / 6 = 89, which leaves 447 pixels for
             // text.
             g2.DrawString("\n\n Available from: www.hpcfactor.com \n\n\n The program are licensed under GPL \n\n We would like to thank the creators of the program",
-   new System.Drawing.Font("Verdana", 11f, System.Drawing.FontStyle.Regular), new SolidBrush(coltekst),
+   font, brush,
    new RectangleF(10, 0, this.ClientSize.Width - 20, this.ClientSize.Height - (this.ClientSize.Height / 6)), style);
 
             //bufor aktywny
             e.Graphics.DrawImage(buforek, 0, 0);
+            font.Dispose();
+            brush.Dispose();
+            style.Dispose();
+            atrybuty.Dispose();
+            wallpaper.Dispose();
+            g2.Dispose();
+            buforek.Dispose();
         }
 
 

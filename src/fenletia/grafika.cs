@@ -16,15 +16,15 @@ namespace fenletia
         /// <summary>Gridlines shown</summary>
         private const int LVS_EX_GRIDLINES = 0x00000001;
         /// <summary>Needs to be set to set the theme style</summary>
-        private const int LVM_SETEXTENDEDLISTVIEWSTYLE = 0x1006;
+        private const int LVM_SETEXTENDEDLISTVIEWSTYLE = 0x1036;
         /// <summary>Needs to be set to set the theme style</summary>
-        private const int LVM_GETEXTENDEDLISTVIEWSTYLE = 0x1007;
+        private const int LVM_GETEXTENDEDLISTVIEWSTYLE = 0x1037;
         private const int LVBKIF_SOURCE_HBITMAP = 0x0001;
         private const int LVBKIF_STYLE_NORMAL = 0x0000;
         private const int LVBKIF_STYLE_TILE = 0x0010;
         private const int LVBKIF_FLAG_TILEOFFSET = 0x100;
         /// <summary>Self explanatory</summary>
-        private const int LVM_SETBKIMAGE = 0x104A;
+        private const int LVM_SETBKIMAGE = 0x108A;
         /// <summary>Struct used when enabling image</summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         private struct LVBKIMAGE
@@ -206,6 +206,9 @@ namespace fenletia
             pom.Dispose();
             ebt3.Dispose();
             gx2.Dispose();
+            ebt.Dispose();
+            imgAtt.Dispose();
+            p.Dispose();
         }
         /// <summary>
         /// Copies a width x height block from the source's origin to the destination's origin. Both
@@ -352,6 +355,8 @@ namespace fenletia
             pom.Dispose();
             ebt2.Dispose();
             gx2.Dispose();
+            ebt.Dispose();
+            imgAtt.Dispose();
         }
         /// <summary>
         /// The image is built at the origin because its bitmap coordinates start at (0,0), then
@@ -363,6 +368,7 @@ namespace fenletia
             Bitmap bt =GetGradiendRoundedRectangle(new Rectangle(0,0,rc.Width,rc.Height), startColorValue, endColorValue,
             borderColor,size);
             DrawImageTransparent(gx, bt, rc);
+            bt.Dispose();
         }
         /// <summary>
         /// Expects rc at (0,0). The bitmap is only rc.Width x rc.Height, so an offset rc would
@@ -382,6 +388,8 @@ namespace fenletia
             imgAtt.SetColorKey(Color.Green,Color.Green);
             gx.DrawImage(ebt,rc,0,0,ebt.Width,ebt.Height,GraphicsUnit.Pixel,imgAtt); 
             gx.Dispose();
+            ebt.Dispose();
+            imgAtt.Dispose();
             return bm;
         }
         /// <summary>
@@ -394,10 +402,10 @@ namespace fenletia
             Bitmap bm = new Bitmap(rc.Width, rc.Height);
             Graphics gx = Graphics.FromImage(bm);
             Rectangle rc1 = new Rectangle(0, 0, rc.Width, rc.Height / 2);
-            Rectangle rc2 = new Rectangle(0, rc.Height / 2, rc.Width, rc.Height / 2);
+            Rectangle rc2 = new Rectangle(0, rc.Height / 2, rc.Width, rc.Height - rc.Height / 2);
          fenletia.grafika.GradientFill.Fill(gx, rc1, endColorValue, startColorValue, FillDirection.TopToBottom);
             fenletia.grafika.GradientFill.Fill(gx, rc2, startColorValue, endColorValue, FillDirection.TopToBottom);
-            Rectangle rect2 = rc;
+            Rectangle rect2 = new Rectangle(0, 0, rc.Width, rc.Height);
             rect2.Width -= 1;
             rect2.Height -= 1;
             // The border is drawn green too, so it is keyed out with the fill. Only the white
@@ -405,8 +413,10 @@ namespace fenletia
             Bitmap ebt = ImposeRoundedRectangle(rect2, Color.Green, size);
             System.Drawing.Imaging.ImageAttributes imgAtt = new System.Drawing.Imaging.ImageAttributes();
             imgAtt.SetColorKey(Color.Green, Color.Green);
-            gx.DrawImage(ebt, rc, 0, 0, ebt.Width, ebt.Height, GraphicsUnit.Pixel, imgAtt);
+            gx.DrawImage(ebt, new Rectangle(0, 0, rc.Width, rc.Height), 0, 0, ebt.Width, ebt.Height, GraphicsUnit.Pixel, imgAtt);
             gx.Dispose();
+            ebt.Dispose();
+            imgAtt.Dispose();
             return bm;
         }
         public class PlatformAPIs

@@ -55,23 +55,28 @@ namespace WmpRadio.Tests
         }
 
         [Theory]
-        [InlineData("minus area")]
-        [InlineData("Remove station")]
-        public void RemoveEmptiesTheSlotAndMovesTheLaterOnesDown(string how)
+        [InlineData("minus area", 3)]
+        [InlineData("Remove station", 3)]
+        [InlineData("minus area", 15)]
+        [InlineData("Remove station", 15)]
+        public void RemoveEmptiesTheSlotAndMovesTheLaterOnesDown(string how, int filled)
         {
             NewWorkingFolder();
-            Favourites((0, "Radio Wisla", "Poland", "WMA"), (1, "Rhein Welle", "Germany", "WMA"), (2, "Coral Coast FM", "Australia", "MP3"));
+            var later = Enumerable.Range(3, filled - 3).Select(i => "Station " + i).ToArray();
+            Favourites(new[] { (0, "Radio Wisla", "Poland", "WMA"), (1, "Rhein Welle", "Germany", "WMA"), (2, "Coral Coast FM", "Australia", "MP3") }
+                .Concat(later.Select((name, i) => (i + 3, name, "Texas", "MP3"))).ToArray());
             using (var form = OpenWithSelected(1))
             {
                 if (how == "minus area")
                     Press(form, Area(form, 0.1f, false));
                 else
                     Raise(form, "menuItem8_Click_2");
-                Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM" }, Names(form));
+                Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM" }.Concat(later), Names(form));
             }
-            Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM", "0" }, Slots("con1").Take(3));
-            Assert.Equal(new[] { "Poland", "Australia", "0" }, Slots("gat").Take(3));
-            Assert.Equal(new[] { "WMA", "MP3", "0" }, Slots("kodek").Take(3));
+            // The last filled slot is emptied, slot 14 too when all 15 were filled.
+            Assert.Equal(new[] { "Radio Wisla", "Coral Coast FM" }.Concat(later).Concat(new[] { "0" }), Slots("con1").Take(filled));
+            Assert.Equal(new[] { "Poland", "Australia" }.Concat(later.Select(n => "Texas")).Concat(new[] { "0" }), Slots("gat").Take(filled));
+            Assert.Equal(new[] { "WMA", "MP3" }.Concat(later.Select(n => "MP3")).Concat(new[] { "0" }), Slots("kodek").Take(filled));
         }
 
         class Opened : Exception

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -25,6 +26,7 @@ namespace WmpRadio.Tests
         public static readonly string ProgramFolder = Path.GetDirectoryName(typeof(lista).Assembly.Location);
         public static readonly string Www;
         static readonly Process server;
+        static readonly List<string> requests = new List<string>();
         static string workingFolder;
 
         static Phone()
@@ -39,7 +41,7 @@ namespace WmpRadio.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             });
-            server.ErrorDataReceived += (s, e) => { };
+            server.ErrorDataReceived += (s, e) => { lock (requests) requests.Add(e.Data); };
             server.BeginErrorReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", int.Parse(server.StandardOutput.ReadLine()));
             // xunit runs the tests in an AppDomain of their own, which is unloaded at the end.
@@ -77,6 +79,7 @@ namespace WmpRadio.Tests
             foreach (string file in Directory.GetFiles(Path.Combine(ProgramFolder, "Windows")))
                 File.Copy(file, Path.Combine(dir, "Windows", Path.GetFileName(file)));
             Directory.SetCurrentDirectory(dir);
+            lock (requests) requests.Clear();
             Directory.CreateDirectory(Path.Combine(ProgramFolder, "resou"));
             foreach (string file in new[] { "rec.jpg", "radioopen.xml" }.Select(f => Path.Combine(ProgramFolder, f))
                 .Concat(Directory.GetFiles(Path.Combine(ProgramFolder, "resou"))))
@@ -134,6 +137,21 @@ namespace WmpRadio.Tests
                 Thread.Sleep(100);
             }
             return File.Exists("device.log") ? File.ReadAllLines("device.log") : new string[0];
+        }
+
+        /// <summary>The requests the directory server logged in this working folder whose URL
+        /// holds <paramref name="part"/> in any case, once there are <paramref name="count"/> of
+        /// them or a while has passed.</summary>
+        public static string[] Asked(string part, int count)
+        {
+            string[] found = new string[0];
+            for (int wait = 0; wait < 50 && found.Length < count; wait++)
+            {
+                if (wait > 0) Thread.Sleep(100);
+                lock (requests)
+                    found = requests.Where(r => r != null && r.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
+            }
+            return found;
         }
 
         public static T Field<T>(object form, string name)

@@ -30,6 +30,23 @@ namespace WmpRadio.Tests
         }
 
         [Fact]
+        public void ACzechPhoneGetsTheCzechStrings()
+        {
+            NewWorkingFolder();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ");
+            try
+            {
+                using (var form = OpenLista())
+                    Assert.Equal("Oblíbené", Field<ListView>(form, "listView1").Columns[1].Text);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void StartFetchesTheStartupFileAndTheBannerAndStoresTheBannersName()
         {
             NewWorkingFolder();
@@ -58,8 +75,8 @@ namespace WmpRadio.Tests
 
         /// <summary>The advert screen after its Load. The program shows it modally, where Close
         /// only ends the dialog; here a close is counted and cancelled, so the form stays as it
-        /// would.</summary>
-        static NorteTro.close OpenAdvert(out System.Func<int> closes, bool banner = true)
+        /// would. Not modal, a close is counted and goes on.</summary>
+        static NorteTro.close OpenAdvert(out System.Func<int> closes, bool banner = true, bool modal = true)
         {
             NewWorkingFolder();
             if (banner)
@@ -68,7 +85,7 @@ namespace WmpRadio.Tests
             NorteTro.close.i = 10;
             var form = new NorteTro.close();
             int closed = 0;
-            form.FormClosing += (s, e) => { closed++; e.Cancel = true; };
+            form.FormClosing += (s, e) => { closed++; e.Cancel = modal; };
             closes = () => closed;
             form.Show();
             if (banner)
@@ -85,8 +102,17 @@ namespace WmpRadio.Tests
                     Raise(form, "timer1_Tick");
                 Assert.Equal(1, NorteTro.close.i);
                 Assert.Equal(0, closes());
+                NorteTro.close.atimers.Enabled = true;
                 Raise(form, "timer1_Tick");
                 Assert.Equal(1, closes());
+                Assert.False(NorteTro.close.atimers.Enabled);
+            }
+            // Shown without ShowDialog, the screen is gone once closed, and the last tick leaves it.
+            using (var form = OpenAdvert(out var closes, modal: false))
+            {
+                NorteTro.close.i = 1;
+                Raise(form, "timer1_Tick");
+                Assert.True(form.IsDisposed);
             }
         }
 
@@ -104,8 +130,10 @@ namespace WmpRadio.Tests
         {
             using (var form = OpenAdvert(out var closes))
             {
+                NorteTro.close.atimers.Enabled = true;
                 Press(form, new Point(form.ClientSize.Width / 2, form.ClientSize.Height - 5));
                 Assert.Equal(1, closes());
+                Assert.False(NorteTro.close.atimers.Enabled);
                 Assert.Empty(DeviceLog(0));
             }
             using (var form = OpenAdvert(out var closes))

@@ -33,6 +33,17 @@ namespace WmpRadio.Tests
             }
         }
 
+        [Fact]
+        public void NextBeforeAnyCountryIsChosenOpensNothing()
+        {
+            NewWorkingFolder();
+            europe.nazwakraju = null;
+            lista.krajwyb = 6;
+            lista.ilestacji = 1;
+            using (var form = Open<europe>())
+                Assert.Null(Record.Exception(() => Raise(form, "menuItem1_Click")));
+        }
+
         static liststaion OpenStations(string country)
         {
             europe.nazwakraju = country;
@@ -92,6 +103,9 @@ namespace WmpRadio.Tests
                 Raise(form, "menuItem2_Click");
             }
             Assert.Equal(started == null ? new string[0] : new[] { started }, DeviceLog(started == null ? 0 : 1));
+            // The directory's paths are lower case: the list, the search and Listen ask alike.
+            string path = "/winmo/" + country.ToLower() + ".xml";
+            Assert.All(Asked(path, search == null ? 2 : 3), request => Assert.Contains(path, request));
         }
 
         [Fact]
