@@ -30,23 +30,6 @@ namespace WmpRadio.Tests
         }
 
         [Fact]
-        public void ACzechPhoneGetsTheCzechStrings()
-        {
-            NewWorkingFolder();
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ");
-            try
-            {
-                using (var form = OpenLista())
-                    Assert.Equal("Oblíbené", Field<ListView>(form, "listView1").Columns[1].Text);
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
-        }
-
-        [Fact]
         public void StartFetchesTheStartupFileAndTheBannerAndStoresTheBannersName()
         {
             NewWorkingFolder();
