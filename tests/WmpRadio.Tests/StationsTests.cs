@@ -105,7 +105,9 @@ namespace WmpRadio.Tests
             Assert.Equal(started == null ? new string[0] : new[] { started }, DeviceLog(started == null ? 0 : 1));
             // The directory's paths are lower case: the list, the search and Listen ask alike.
             string path = "/winmo/" + country.ToLower() + ".xml";
-            Assert.All(Asked(path, search == null ? 2 : 3), request => Assert.Contains(path, request));
+            var asked = Asked(path, search == null ? 2 : 3);
+            Assert.Equal(search == null ? 2 : 3, asked.Length);
+            Assert.All(asked, request => Assert.Contains(path, request));
         }
 
         [Fact]
