@@ -165,13 +165,13 @@ namespace WmpRadio
 			// Everything is drawn onto an off-screen bitmap and copied to the screen in one
 			// DrawImage call.
 			Bitmap canvas = new Bitmap(this.ClientSize.Width, this.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-			Graphics tokid= Graphics.FromImage(canvas); 
-			Bitmap logo2 = new Bitmap(lista.sciezkaprogramu+@"/graph/wallpaper.jpg");
+			Graphics graphics= Graphics.FromImage(canvas); 
+			Bitmap wallpaper = new Bitmap(lista.sciezkaprogramu+@"/graph/wallpaper.jpg");
 			Bitmap logo = new Bitmap(lista.sciezkaprogramu+@"/graph/logo3.png");
 			ImageAttributes ia = new ImageAttributes();
-			grafika.DrawImageTransparent(tokid,logo2, new Rectangle(0, 0, this.ClientSize.Width,this.ClientSize.Height));
+			grafika.DrawImageTransparent(graphics,wallpaper, new Rectangle(0, 0, this.ClientSize.Width,this.ClientSize.Height));
 			Bitmap ikona = new Bitmap(lista.sciezkaprogramu+@"/graph/ikona.png");
-			grafika.DrawImageTransparent(tokid,ikona,new Rectangle(x2*5,x2*5,x2*50,x2*50));	
+			grafika.DrawImageTransparent(graphics,ikona,new Rectangle(x2*5,x2*5,x2*50,x2*50));	
 
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Center;
@@ -181,20 +181,20 @@ namespace WmpRadio
 			SolidBrush tekst = new SolidBrush(coltekst);
 			// Three centered lines stacked y2*8 apart, each y2*8 tall, so they never overlap. With
 			// y2 = 4 their tops are 8, 40 and 72.
-			tokid.DrawString("OPENWEBRADIO", font14, wheat, new RectangleF(x2*45, y2*2, this.ClientSize.Width-x2*45, y2*8), sf); 
-			tokid.DrawString(lista.wersja, font12, wheat, new RectangleF(x2*45, y2*10, this.ClientSize.Width-x2*45, y2*8), sf); 
-			tokid.DrawString("© 2011 Jan Sample", font12, wheat, new RectangleF(x2*45, y2*18, this.ClientSize.Width-x2*45, y2*8), sf); 
+			graphics.DrawString("OPENWEBRADIO", font14, wheat, new RectangleF(x2*45, y2*2, this.ClientSize.Width-x2*45, y2*8), sf); 
+			graphics.DrawString(lista.wersja, font12, wheat, new RectangleF(x2*45, y2*10, this.ClientSize.Width-x2*45, y2*8), sf); 
+			graphics.DrawString("© 2011 Jan Sample", font12, wheat, new RectangleF(x2*45, y2*18, this.ClientSize.Width-x2*45, y2*8), sf); 
 			// The description block starts one fifth down the client area, 107 pixels at a height
 			// of 536.
-			tokid.DrawString("\nThe program is used to listen to the internet radio form located around the world. \n Database of radio comes from www.radio-directory.example and has over 7000 stations.\n " + 
+			graphics.DrawString("\nThe program is used to listen to the internet radio form located around the world. \n Database of radio comes from www.radio-directory.example and has over 7000 stations.\n " + 
 				"For more information and skin see the XDA forum or www.radio-directory.example."  , font12, tekst, new RectangleF(x2*5, this.ClientSize.Height/5, this.ClientSize.Width-x2*10, this.ClientSize.Height-this.ClientSize.Height/9), sf); 
-			grafika.DrawImageTransparent(tokid,logo, new Rectangle(x2*45,this.ClientSize.Height-x2*10-logo.Height, logo.Width,logo.Height));
+			grafika.DrawImageTransparent(graphics,logo, new Rectangle(x2*45,this.ClientSize.Height-x2*10-logo.Height, logo.Width,logo.Height));
 			e.Graphics.DrawImage(canvas, 0, 0);
-			logo2.Dispose();
+			wallpaper.Dispose();
 			canvas.Dispose();
 			ikona.Dispose();
 			logo.Dispose();
-			tokid.Dispose();
+			graphics.Dispose();
 			ia.Dispose();
 			sf.Dispose();
 			font14.Dispose();

@@ -122,7 +122,7 @@ namespace WmpRadio
             this.label2.Location = new Point(0, this.ClientSize.Height - this.label2.Size.Height);
 
             StreamReader streamReader;
-            int sdfgggve;
+            int i;
             
           
             // Only an exact culture name matches; every other culture keeps English. jez is also
@@ -186,22 +186,22 @@ namespace WmpRadio
             // Line n of the language file becomes jezyk[n] for the first 19 lines. Past the end
             // ReadLine returns null, so a short file leaves null entries.
             streamReader = File.OpenText(lista.sciezkaprogramu + "/lang/" + this.jez + ".xml");
-            sdfgggve = 0;
-            while (sdfgggve < 19)
+            i = 0;
+            while (i < 19)
 			{
                 
-				jezyk[sdfgggve] = streamReader.ReadLine();
-                sdfgggve++;
+				jezyk[i] = streamReader.ReadLine();
+                i++;
 			}
             streamReader.Close();
             // The first 12 lines are parsed as integers. A non-numeric line throws, and a missing
             // line gives 0. OnPaintBackground uses graf[0..2] and lista_MouseDown uses graf[6..8].
             StreamReader streamReader2 = File.OpenText(lista.sciezkaprogramu + "/graph/configraph.xml");
-            sdfgggve = 0;
-            while (sdfgggve < 12)
+            i = 0;
+            while (i < 12)
             {
-                graf[sdfgggve] = System.Convert.ToInt16(streamReader2.ReadLine());
-                sdfgggve++;
+                graf[i] = System.Convert.ToInt16(streamReader2.ReadLine());
+                i++;
             }
             streamReader2.Close();
 
@@ -253,16 +253,16 @@ namespace WmpRadio
             // below are skipped.
             if (File.Exists(lista.sciezkaprogramu + "/radioopen.xml"))
             {
-            StreamReader vvvvvvvvgg = File.OpenText(lista.sciezkaprogramu + "/radioopen.xml");
-            int jjj2u = 0;
-			while (jjj2u < 6)
+            StreamReader streamReader = File.OpenText(lista.sciezkaprogramu + "/radioopen.xml");
+            int i = 0;
+			while (i < 6)
 			{
-				this.rad[jjj2u] = vvvvvvvvgg.ReadLine();
-				jjj2u++;
+				this.rad[i] = streamReader.ReadLine();
+				i++;
 			}
-            vvvvvvvvgg.Close();
+            streamReader.Close();
             }
-			string value = this.rad[2];
+			string wersjaserwera = this.rad[2];
 			this.nazwareklamy = this.rad[3];
 			www = this.rad[4];
 			this.wybjezyk = this.rad[5];
@@ -270,7 +270,7 @@ namespace WmpRadio
 			if (rysowanie.czyjestpolaczenie)
             {
                 // Any difference from wersja triggers the prompt, not only a newer version.
-                if (!(value == wersja))
+                if (!(wersjaserwera == wersja))
                 {
                     System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.None;
 
@@ -314,15 +314,15 @@ namespace WmpRadio
         public void downloadreklama(string adres)
         {
 
-              int zzz = 1;
+              int bytes = 1;
           FileStream fileStream = null;
           HttpWebRequest httpWebRequest = null;
           HttpWebResponse httpWebResponse = null;
-            string text = lista.sciezkaprogramu + "/rec.jpg";
+            string sciezkapliku = lista.sciezkaprogramu + "/rec.jpg";
             string text2 = adres;
 			try
 			{
-				byte[] array = new byte[307200];
+				byte[] bufor = new byte[307200];
 				httpWebRequest = (HttpWebRequest)WebRequest.Create(text2);
 				httpWebRequest.Method = "GET";
 				httpWebRequest.Timeout = 8000;
@@ -337,19 +337,19 @@ namespace WmpRadio
 					// By then rec.jpg may already be replaced while the stored banner name is not.
 					try
 					{
-						if (File.Exists(text))
+						if (File.Exists(sciezkapliku))
 						{
-							File.Delete(text);
+							File.Delete(sciezkapliku);
 						}
-						stream = File.Open(text, FileMode.OpenOrCreate, FileAccess.Write);
-						zzz = 1;
+						stream = File.Open(sciezkapliku, FileMode.OpenOrCreate, FileAccess.Write);
+						bytes = 1;
 						// Read returns 0 only at the end of the stream, which ends the loop. The
 						// final Write of zero bytes does nothing. Each pass copies up to the
 						// 307200-byte buffer.
-						while (zzz != 0)
+						while (bytes != 0)
 						{
-							zzz = responseStream.Read(array, 0, array.Length);
-							stream.Write(array, 0, zzz);
+							bytes = responseStream.Read(bufor, 0, bufor.Length);
+							stream.Write(bufor, 0, bytes);
 							stream.Flush();
 						}
 
@@ -517,13 +517,13 @@ namespace WmpRadio
             // Layout of the area below the list. It has two rows of height b2. The upper row holds
             // minus over [0, w/4), play over [w/4, 3w/4) and plus over [3w/4, w). The lower row
             // holds menu on the left half and exit on the right half. For a 480x640 client: szczyt
-            // 436, xx2 538, b2 102, v2 240, xxsdfg2 120.
+            // 436, xx2 538, b2 102, v2 240, v4 120.
             int szczyt = listView1.Location.Y + listView1.Size.Height;
             int xx2 = szczyt + ((this.ClientSize.Height - szczyt) / 2);
             int wysokosc = this.ClientSize.Height - szczyt;
             int b2 = (this.ClientSize.Height - szczyt) / 2;
             int v2 = (this.ClientSize.Width / 2);
-            int xxsdfg2 = (this.ClientSize.Width / 4);
+            int v4 = (this.ClientSize.Width / 4);
 
             rysowanie.srodkowanie();
 			Graphics graphics = base.CreateGraphics();
@@ -543,11 +543,11 @@ namespace WmpRadio
                 fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2, xx2, v2, b2));
                 bitmap2.Dispose();
 			}
-            if (e.X > 0 && e.X < xxsdfg2 && e.Y > szczyt  && e.Y < xx2)
+            if (e.X > 0 && e.X < v4 && e.Y > szczyt  && e.Y < xx2)
             {
-                this.rec = new System.Drawing.Rectangle(0, szczyt, xxsdfg2, b2);
+                this.rec = new System.Drawing.Rectangle(0, szczyt, v4, b2);
                 Bitmap bitmap2 = new Bitmap("Windows/owr_minus_press.png");
-                fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(0, szczyt, xxsdfg2, b2));
+                fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(0, szczyt, v4, b2));
                 bitmap2.Dispose();
 
 
@@ -622,23 +622,23 @@ namespace WmpRadio
             }
 
             
-            if (e.X > v2 + xxsdfg2 && e.X < ClientSize.Width && e.Y > szczyt && e.Y < xx2)
+            if (e.X > v2 + v4 && e.X < ClientSize.Width && e.Y > szczyt && e.Y < xx2)
             {
-                this.rec = new System.Drawing.Rectangle(v2 + xxsdfg2, szczyt, xxsdfg2, b2);
+                this.rec = new System.Drawing.Rectangle(v2 + v4, szczyt, v4, b2);
                 Bitmap bitmap2 = new Bitmap("Windows/owr_plus_press.png");
-                fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2 + xxsdfg2, szczyt, xxsdfg2, b2));
+                fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new System.Drawing.Rectangle(v2 + v4, szczyt, v4, b2));
                 bitmap2.Dispose();
                 
                 // button3 is moved only as the anchor for the pop-up menu position.
                 this.button3.Location = new Point(0, this.ClientSize.Height / 2);
 				this.contextMenu2.Show(this.button3, new Point(40, 40));
             }
-            if (e.X > xxsdfg2 && e.X < v2 + xxsdfg2 && e.Y > szczyt && e.Y < xx2)
+            if (e.X > v4 && e.X < v2 + v4 && e.Y > szczyt && e.Y < xx2)
             {
-                this.rec = new System.Drawing.Rectangle(xxsdfg2, szczyt, v2, b2);
-				Bitmap bitmap000 = new Bitmap("Windows/owr_play_press.png");
-                fenletia.grafika.DrawImageTransparent(graphics, bitmap000, rec);
-                bitmap000.Dispose();
+                this.rec = new System.Drawing.Rectangle(v4, szczyt, v2, b2);
+				Bitmap bitmap = new Bitmap("Windows/owr_play_press.png");
+                fenletia.grafika.DrawImageTransparent(graphics, bitmap, rec);
+                bitmap.Dispose();
             }
 			graphics.Dispose();
             rysowanie.st1.Dispose();
@@ -651,7 +651,7 @@ namespace WmpRadio
             int wysokosc = this.ClientSize.Height - szczyt;
             int b2 = (this.ClientSize.Height - szczyt) / 2;
             int v2 = (this.ClientSize.Width / 2);
-            int xxsdfg2 = (this.ClientSize.Width / 4);
+            int v4 = (this.ClientSize.Width / 4);
 
 
 
@@ -660,10 +660,10 @@ namespace WmpRadio
             // image.
             this.Invalidate(rec);
 
-            if (e.X > xxsdfg2 && e.X < v2 + xxsdfg2 && e.Y > szczyt && e.Y < xx2)
+            if (e.X > v4 && e.X < v2 + v4 && e.Y > szczyt && e.Y < xx2)
             {
                 
-                System.Drawing.Rectangle button1 = new System.Drawing.Rectangle(xxsdfg2, szczyt, v2, b2);
+                System.Drawing.Rectangle button1 = new System.Drawing.Rectangle(v4, szczyt, v2, b2);
                 // The action runs only if the press started in this same area, so sliding from one
                 // button to another does nothing.
                 if (rec.X == button1.X && rec.Y == button1.Y && rec.Width == button1.Width && rec.Height == button1.Height)
@@ -838,8 +838,8 @@ namespace WmpRadio
 
 		private void menuItem1_Click_1(object sender, System.EventArgs e)
 		{
-            about dd = new about();
-            dd.ShowDialog();
+            about oprogramie = new about();
+            oprogramie.ShowDialog();
             this.Activate();
 
 
@@ -871,14 +871,14 @@ namespace WmpRadio
         private void lista_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Shown on every close; the event is not cancelled, so closing always goes on.
-            NorteTro.close ddd = new NorteTro.close();
-            ddd.ShowDialog();
+            NorteTro.close reklama = new NorteTro.close();
+            reklama.ShowDialog();
         }
 
         private void menuItem2_Click_2(object sender, System.EventArgs e)
         {
-            tcpmp dss = new tcpmp();
-            dss.ShowDialog();
+            tcpmp infotcpmp = new tcpmp();
+            infotcpmp.ShowDialog();
             this.Activate();
         }
 

@@ -138,11 +138,11 @@ namespace fenletia
         /// <summary>
         /// Sets a bitmap image as the background of the ListView control.
         /// </summary>
-        /// <param name="aaa">bitmap</param>
+        /// <param name="bitmap">bitmap</param>
         /// <param name="listViewWyswietl">ListView control.</param>
-        public static void SetBackgroundImage(ListView listViewWyswietl,Bitmap aaa)
+        public static void SetBackgroundImage(ListView listViewWyswietl,Bitmap bitmap)
         {
-            Bitmap image=new Bitmap(aaa);
+            Bitmap image=new Bitmap(bitmap);
             // GetHbitmap returns a separate GDI bitmap, so the handle outlives the managed copy
             // disposed on the next line.
             IntPtr hbitmap = image.GetHbitmap();
