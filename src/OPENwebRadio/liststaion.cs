@@ -433,12 +433,12 @@ namespace OPENwebRadio
                         // play online.
                         if(format=="WMA")
                         {
-                        webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + System.Uri.EscapeDataString(nazwa) + "&country="+this.Text.ToLower()+"&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
+                        webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + System.Uri.EscapeDataString(nazwa) + "&country="+this.Text.ToLower()+"&c=" + WmpRadio.lista.regionwyb, System.UriKind.Absolute);
                         startinfo.FileName = "Windows/wmplayer.exe";
                         }
                         else
                         {
-                            webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + System.Uri.EscapeDataString(nazwa) + "&country=" + this.Text.ToLower() + "&c=" + WmpRadio.lista.krajwyb, System.UriKind.Absolute);
+                            webBrowser1.Url = new System.Uri("http://www.stationlist.example/play.php?nazwa=" + System.Uri.EscapeDataString(nazwa) + "&country=" + this.Text.ToLower() + "&c=" + WmpRadio.lista.regionwyb, System.UriKind.Absolute);
                             startinfo.FileName = WmpRadio.lista.sciezkaprogramu + "/TCPMP/player.exe";
                         }
                         // Process.Start is called without waiting, so the form stays responsive

@@ -8,7 +8,7 @@ using OPENwebRadio;
 namespace WmpRadio
 {
     /// <summary>
-    /// Lists the countries or states of the region chosen in lista.krajwyb. Picking one stores its
+    /// Lists the countries or states of the region chosen in lista.regionwyb. Picking one stores its
     /// name in nazwakraju and opens liststaion.
     /// </summary>
     public class europe : Form
@@ -16,7 +16,7 @@ namespace WmpRadio
         /// <summary>
         /// Static, so it is shared by all instances and replaced by each constructor.
         /// </summary>
-        public static string[] nazwastacji;
+        public static string[] nazwykrajow;
         private string[] nazwa;
         private int x2;
         private int y2;
@@ -88,9 +88,9 @@ namespace WmpRadio
             // second 436.
             this.x2 = this.ClientSize.Width / 240;
             this.y2 = lista.yy;
-            // lista.ilestacji must not exceed the length of the chosen region's array, or the copy
+            // lista.ilekrajow must not exceed the length of the chosen region's array, or the copy
             // loops below throw IndexOutOfRangeException.
-            nazwastacji = new string[lista.ilestacji];
+            nazwykrajow = new string[lista.ilekrajow];
         }
         private void pobierz()
         {
@@ -101,46 +101,46 @@ namespace WmpRadio
         {
             this.Close();
         }
-        private void config_Load(object sender, System.EventArgs e)
+        private void europe_Load(object sender, System.EventArgs e)
         {
             fenletia.grafika.SetThemeStyle(this.listView2);
             // 1 Europe, 2 USA, 3 America, 4 Asia, 5 Africa, 6 Australia. Any other value leaves
-            // nazwastacji entries null.
-            if (lista.krajwyb == 1)
+            // nazwykrajow entries null.
+            if (lista.regionwyb == 1)
             {
-                for (int q = 0; q < lista.ilestacji; q++)
+                for (int q = 0; q < lista.ilekrajow; q++)
                 {
-	                nazwastacji[q] = this.nazeurope[q];
+	                nazwykrajow[q] = this.nazeurope[q];
                 }
             }
-            if (lista.krajwyb == 6)
-            {  nazwastacji[0] = "Australia";}
-            if (lista.krajwyb == 5)
+            if (lista.regionwyb == 6)
+            {  nazwykrajow[0] = "Australia";}
+            if (lista.regionwyb == 5)
             {
-                for (int q = 0; q < lista.ilestacji; q++)
+                for (int q = 0; q < lista.ilekrajow; q++)
                 {
-                    nazwastacji[q] = this.nazafrica[q];
+                    nazwykrajow[q] = this.nazafrica[q];
                 }
             }
-            if (lista.krajwyb == 4)
+            if (lista.regionwyb == 4)
             {
-                for (int q = 0; q < lista.ilestacji; q++)
+                for (int q = 0; q < lista.ilekrajow; q++)
                 {
-                    nazwastacji[q] = this.nazasia[q];
+                    nazwykrajow[q] = this.nazasia[q];
                 }
             }
-            if (lista.krajwyb == 3)
+            if (lista.regionwyb == 3)
             {
-                for (int q = 0; q < lista.ilestacji; q++)
+                for (int q = 0; q < lista.ilekrajow; q++)
                 {
-                    nazwastacji[q] = this.nazamerica[q];
+                    nazwykrajow[q] = this.nazamerica[q];
                 }
             }
-            if (lista.krajwyb == 2)
+            if (lista.regionwyb == 2)
             {
-                for (int q = 0; q < lista.ilestacji; q++)
+                for (int q = 0; q < lista.ilekrajow; q++)
                 {
-                     nazwastacji[q] = this.nazusa[q];
+                     nazwykrajow[q] = this.nazusa[q];
                 }
             }
             this.pobierz();
@@ -152,18 +152,18 @@ namespace WmpRadio
             this.listView2.Columns.Add("", x2, System.Windows.Forms.HorizontalAlignment.Center);
             this.listView2.Columns.Add("", x2 * 218, System.Windows.Forms.HorizontalAlignment.Center);
 
-            // Items are added in nazwastacji order, so a row's index is also its index into
-            // nazwastacji.
-            for (int i = 0; i < lista.ilestacji; i++)
+            // Items are added in nazwykrajow order, so a row's index is also its index into
+            // nazwykrajow.
+            for (int i = 0; i < lista.ilekrajow; i++)
             {
 				 ListViewItem items;
                 items = new ListViewItem();
                 items.Text = "";
-        		items.SubItems.Add(nazwastacji[i]);
+        		items.SubItems.Add(nazwykrajow[i]);
 				listView2.Items.Add(items);
             }
         }
-        private void config_Resize(object sender, EventArgs e)
+        private void europe_Resize(object sender, EventArgs e)
         {
             OPENwebRadio.rysowanie.resize(label1, ClientSize.Width, ClientSize.Height, listView2);
         }
@@ -177,7 +177,7 @@ namespace WmpRadio
                 {
                        // Set before the dialog is created, so the name is already stored while
                        // liststaion runs.
-                       nazwakraju = nazwastacji[i];  
+                       nazwakraju = nazwykrajow[i];  
                     liststaion wyborlisty = new liststaion();
                     wyborlisty.ShowDialog();
                     wyborlisty.Dispose();
@@ -271,7 +271,7 @@ namespace WmpRadio
             this.webBrowser1.Size = new System.Drawing.Size(22, 10);
             this.webBrowser1.Visible = false;
             // 
-            // config
+            // europe
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
@@ -286,8 +286,8 @@ namespace WmpRadio
             this.Menu = this.mainMenu1;
             this.Name = "europe";
             this.Text = "Europe";
-            this.Load += new System.EventHandler(this.config_Load);
-            this.Resize += new System.EventHandler(this.config_Resize);
+            this.Load += new System.EventHandler(this.europe_Load);
+            this.Resize += new System.EventHandler(this.europe_Resize);
             this.ResumeLayout(false);
 
         }

@@ -28,8 +28,8 @@ namespace WmpRadio
         public static string sciezka;
         public static string[] jezyk;
         public static string wersja = "2.00beta2";
-        public static int krajwyb = 0;
-        public static int ilestacji = 0;
+        public static int regionwyb = 0;
+        public static int ilekrajow = 0;
         private string jez = "English";
 
         public static int x2;
@@ -884,10 +884,10 @@ namespace WmpRadio
 
         private void menuItem18_Click(object sender, System.EventArgs e)
         {
-            // krajwyb and ilestacji are static and set before europe opens. After it closes, the
+            // regionwyb and ilekrajow are static and set before europe opens. After it closes, the
             // list is reloaded so it matches owr.xml. This pair appears only in this menu.
-            krajwyb = 6;
-            ilestacji = 1;
+            regionwyb = 6;
+            ilekrajow = 1;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -896,8 +896,8 @@ namespace WmpRadio
 
         private void menuItem12_Click(object sender, System.EventArgs e)
         {
-            krajwyb = 1;
-            ilestacji = 49;
+            regionwyb = 1;
+            ilekrajow = 49;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -906,8 +906,8 @@ namespace WmpRadio
 
         private void menuItem13_Click(object sender, System.EventArgs e)
         {
-            krajwyb = 4;
-            ilestacji = 29;
+            regionwyb = 4;
+            ilekrajow = 29;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -916,8 +916,8 @@ namespace WmpRadio
 
         private void menuItem17_Click(object sender, System.EventArgs e)
         {
-            krajwyb = 5;
-            ilestacji = 29;
+            regionwyb = 5;
+            ilekrajow = 29;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -926,8 +926,8 @@ namespace WmpRadio
 
         private void menuItem15_Click(object sender, System.EventArgs e)
         {
-            krajwyb = 2;
-            ilestacji = 51;
+            regionwyb = 2;
+            ilekrajow = 51;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -936,8 +936,8 @@ namespace WmpRadio
 
         private void menuItem16_Click(object sender, System.EventArgs e)
         {
-            krajwyb = 3;
-            ilestacji = 39;
+            regionwyb = 3;
+            ilekrajow = 39;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -1093,10 +1093,10 @@ namespace WmpRadio
         private void menuItem11_Click(object sender, System.EventArgs e)
         {
 
-            // The country submenu repeats the krajwyb/ilestacji pairs of contextMenu2 (5/29, 4/29,
+            // The country submenu repeats the regionwyb/ilekrajow pairs of contextMenu2 (5/29, 4/29,
             // 3/39, 1/49, 2/51); keep both sets equal.
-            krajwyb = 5;
-            ilestacji = 29;
+            regionwyb = 5;
+            ilekrajow = 29;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -1108,8 +1108,8 @@ namespace WmpRadio
         {
 
 
-            krajwyb = 4;
-            ilestacji = 29;
+            regionwyb = 4;
+            ilekrajow = 29;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -1121,8 +1121,8 @@ namespace WmpRadio
         {
 
 
-            krajwyb = 3;
-            ilestacji = 39;
+            regionwyb = 3;
+            ilekrajow = 39;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -1140,8 +1140,8 @@ namespace WmpRadio
         private void menuItem20_Click(object sender, System.EventArgs e)
         {
 
-            krajwyb = 1;
-            ilestacji = 49;
+            regionwyb = 1;
+            ilekrajow = 49;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();
@@ -1152,8 +1152,8 @@ namespace WmpRadio
         private void menuItem21_Click(object sender, System.EventArgs e)
         {
 
-            krajwyb = 2;
-            ilestacji = 51;
+            regionwyb = 2;
+            ilekrajow = 51;
             europe ee = new europe();
             ee.ShowDialog();
             this.Activate();

@@ -108,8 +108,8 @@ namespace WmpRadio.Tests
         public void LandscapeShowsTheNameAndVersionInPlaceOfTheList()
         {
             NewWorkingFolder();
-            lista.krajwyb = 1;
-            lista.ilestacji = 49;
+            lista.regionwyb = 1;
+            lista.ilekrajow = 49;
             var screen = typeof(Screen).GetField("bounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             var portrait = Screen.PrimaryScreen.Bounds;
             // The phone is in landscape before the program starts, when no language is read yet.
@@ -132,7 +132,7 @@ namespace WmpRadio.Tests
 
                     screen.SetValue(Screen.PrimaryScreen, portrait);
                     Raise(form, "lista_Resize");
-                    Raise(countries, "config_Resize");
+                    Raise(countries, "europe_Resize");
                     Assert.False(label.Visible);
                     Assert.True(Field<ListView>(form, "listView1").Visible);
                     Assert.False(Field<Label>(countries, "label1").Visible);

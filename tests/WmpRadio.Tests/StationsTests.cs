@@ -20,8 +20,8 @@ namespace WmpRadio.Tests
         public void ARegionListsItsCountriesAndBackCloses(int region, int countries, string first, string last)
         {
             NewWorkingFolder();
-            lista.krajwyb = region;
-            lista.ilestacji = countries;
+            lista.regionwyb = region;
+            lista.ilekrajow = countries;
             using (var form = Open<europe>())
             {
                 var names = form.listView2.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
@@ -38,8 +38,8 @@ namespace WmpRadio.Tests
         {
             NewWorkingFolder();
             europe.nazwakraju = null;
-            lista.krajwyb = 6;
-            lista.ilestacji = 1;
+            lista.regionwyb = 6;
+            lista.ilekrajow = 1;
             using (var form = Open<europe>())
                 Assert.Null(Record.Exception(() => Raise(form, "menuItem1_Click")));
         }
