@@ -549,7 +549,7 @@ namespace OPENwebRadio
 
             // Favourites are saved only when owr.xml already exists. Otherwise nothing is written,
             // and the form still closes.
-            if (System.IO.File.Exists("Windows/owr.xml") == true)
+            if (System.IO.File.Exists("Windows/owr.xml"))
             {
                 DataSet ds = new DataSet();
                 ds.Tables.Clear();

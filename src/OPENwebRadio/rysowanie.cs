@@ -250,7 +250,7 @@ namespace OPENwebRadio
                         {
                             if (dr1[d].ToString() == "0")
                             {
-                                dr1[d] = listv.Items[i].SubItems[1].Text.ToString();
+                                dr1[d] = listv.Items[i].SubItems[1].Text;
                                 dr2[d] = nazwakraju;
                                 d = 15;
                             }

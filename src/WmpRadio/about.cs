@@ -52,7 +52,7 @@ namespace WmpRadio
 			x2 =this.ClientSize.Width/240;
 			// Replaces the designer text "Back" with the localized string.
 			menuItem2.Text=lista.jezyk[18];
-			y2=Convert.ToInt16(this.ClientSize.Height/134);
+			y2=this.ClientSize.Height/134;
 		}
 
 		/// <summary>

@@ -116,7 +116,7 @@ namespace WmpRadio
             
 			 // Integer scale factor for height, for example 640 / 160 = 4. Heights under 160 give
 			 // 0.
-			 yy = ((System.Windows.Forms.Control)this).ClientSize.Height / 160;
+			 yy = this.ClientSize.Height / 160;
             lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             
             this.label2.Location = new Point(0, this.ClientSize.Height - this.label2.Size.Height);
@@ -208,17 +208,17 @@ namespace WmpRadio
 			this.label2.Text = "ver. " + lista.wersja;
             lista.sciezkaprogramu = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             Bitmap image = new Bitmap(lista.sciezkaprogramu + "/graph/load.jpg");
-			this.pictureBox1.Image = (Image)image;
+			this.pictureBox1.Image = image;
 
             // The 2-second one-shot timer lets the form appear with the splash image before the
             // data load and network calls start.
             lista.atimers = new System.Windows.Forms.Timer();
-            lista.atimers.Interval = (2000);
+            lista.atimers.Interval = 2000;
             lista.atimers.Enabled = true;
             lista.atimers.Tick += new EventHandler(timer1_Tick);
 
             // Width scale factor, for example 480 / 240 = 2, giving a name column 432 wide.
-            lista.x2 = ((System.Windows.Forms.Control)this).ClientSize.Width / 240;
+            lista.x2 = this.ClientSize.Width / 240;
 
             // The zero-width first column hides each item's text.
             this.listView1.Columns.Add(".", 0, HorizontalAlignment.Center);
@@ -297,9 +297,9 @@ namespace WmpRadio
                 // banner.
                 if (!(nazwareklamy == nazrek) || !File.Exists(lista.sciezkaprogramu + "/rec.jpg"))
                 {
-                    if (((System.Windows.Forms.Control)this).ClientSize.Height == 320) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama320.jpg");
-                    if (((System.Windows.Forms.Control)this).ClientSize.Height == 640) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama640.jpg");
-                    if (((System.Windows.Forms.Control)this).ClientSize.Height == 800) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama800.jpg");
+                    if (this.ClientSize.Height == 320) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama320.jpg");
+                    if (this.ClientSize.Height == 640) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama640.jpg");
+                    if (this.ClientSize.Height == 800) this.downloadreklama("http://files.radio-portal.example/webradio/resou/reklama800.jpg");
                 }
 
             }

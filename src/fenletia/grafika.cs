@@ -238,7 +238,7 @@ namespace fenletia
 	            fenletia.grafika.BlendFunction bf=new fenletia.grafika.BlendFunction();
 	            bf.BlendOp=(byte) fenletia.grafika.BlendOperation.AC_SRC_OVER;
 	            bf.BlendFlags=(byte) fenletia.grafika.BlendFlags.Zero;
-	            bf.SourceConstantAlpha=(byte) transparency;
+	            bf.SourceConstantAlpha=transparency;
 	            // Zero means per-pixel alpha in the image is ignored, and only SourceConstantAlpha
 	            // applies.
 	            bf.AlphaFormat=0;
@@ -440,7 +440,7 @@ namespace fenletia
 		            BlendFunction bf=new BlendFunction();
 		            bf.BlendOp=(byte) BlendOperation.AC_SRC_OVER;
 		            bf.BlendFlags=(byte) BlendFlags.Zero;
-		            bf.SourceConstantAlpha=(byte) transp;
+		            bf.SourceConstantAlpha=transp;
 		            bf.AlphaFormat=0;
 		
 		            AlphaBlend( sourceDC, x, y, image.Width,image.Height,destDC, 0, 0,image.Width,image.Height, bf );
