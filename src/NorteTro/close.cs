@@ -79,7 +79,6 @@ namespace NorteTro
             Graphics backg = Graphics.FromImage(backbuffer);
             Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/rec.jpg");
             backg.DrawImage(wallpaper, 0, 0, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height), GraphicsUnit.Pixel);
-            ImageAttributes imgAttrib = new ImageAttributes();
             fenletia.grafika.DrawImageTransparent(backg, wallpaper, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height));
 
             e.Graphics.DrawImage(backbuffer, 0, 0);

@@ -275,7 +275,6 @@ namespace OPENwebRadio
 
                                 string nazwa = tr[0].ToString();
                                  
-                                string adres = tr[1].ToString();
                                 string format = tr[2].ToString();
                                 string kodek = tr[3].ToString();
                                
@@ -338,7 +337,6 @@ namespace OPENwebRadio
                       if (tr[0].ToString().ToLower().IndexOf(textBox1.Text.ToLower()) >= 0)
                       {
                           string nazwa = tr[0].ToString();
-                          string adres = tr[1].ToString();
                           string format = tr[2].ToString();
                           string kodek = tr[3].ToString();
                           ListViewItem lvi = new ListViewItem();
@@ -510,7 +508,6 @@ namespace OPENwebRadio
 
                           string nazwa = tr[0].ToString();
 
-                          string adres = tr[1].ToString();
                           string format = tr[2].ToString();
                           string kodek = tr[3].ToString();
  

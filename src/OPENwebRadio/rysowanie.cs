@@ -65,18 +65,14 @@ namespace OPENwebRadio
         /// </summary>
         public static void pobierz(string adres, string sciezka)
         {
-            System.IO.FileStream plik = null;
             HttpWebRequest zadanie = null;
             HttpWebResponse odpowiedz = null;
-            string sc = adres;
             int bytes;
-
-            string sciezkazapisanecie = sciezka;
 
             Byte[] file = new byte[300 * 1024];
             try
             {
-                zadanie = (HttpWebRequest)HttpWebRequest.Create(sc);
+                zadanie = (HttpWebRequest)HttpWebRequest.Create(adres);
                 zadanie.Method = "GET";
                 zadanie.Timeout = 8000;
 
@@ -88,11 +84,11 @@ namespace OPENwebRadio
                     // zapisuje strumień do pliku aż nie zakncyz :
                     try
                     {
-                        if (File.Exists(sciezkazapisanecie))
+                        if (File.Exists(sciezka))
                         {
-                            File.Delete(sciezkazapisanecie);
+                            File.Delete(sciezka);
                         }
-                        strumien2 = File.Open(sciezkazapisanecie, FileMode.OpenOrCreate, FileAccess.Write);
+                        strumien2 = File.Open(sciezka, FileMode.OpenOrCreate, FileAccess.Write);
                         bytes = 1;
                         while (bytes != 0)
                         {
@@ -126,11 +122,6 @@ namespace OPENwebRadio
             }
             finally
             {
-                if (plik != null)
-                {
-                    plik.Close();
-                    plik = null;
-                }
                 // uwalnia zasoby HttpWebRequest
                 if (zadanie != null)
                 {
@@ -150,18 +141,14 @@ namespace OPENwebRadio
         /// </summary>
         public static void pobierzwer(string adres, string sciezka)
         {
-            System.IO.FileStream plik = null;
             HttpWebRequest zadanie = null;
             HttpWebResponse odpowiedz = null;
-            string sc = adres;
             int bytes;
-
-            string sciezkazapisanecie = sciezka;
 
             Byte[] file = new byte[300 * 1024];
             try
             {
-                zadanie = (HttpWebRequest)HttpWebRequest.Create(sc);
+                zadanie = (HttpWebRequest)HttpWebRequest.Create(adres);
                 zadanie.Method = "GET";
                 zadanie.Timeout = 8000;
 
@@ -173,11 +160,11 @@ namespace OPENwebRadio
                     // zapisuje strumień do pliku aż nie zakncyz :
                     try
                     {
-                        if (File.Exists(sciezkazapisanecie))
+                        if (File.Exists(sciezka))
                         {
-                            File.Delete(sciezkazapisanecie);
+                            File.Delete(sciezka);
                         }
-                        strumien2 = File.Open(sciezkazapisanecie, FileMode.OpenOrCreate, FileAccess.Write);
+                        strumien2 = File.Open(sciezka, FileMode.OpenOrCreate, FileAccess.Write);
                         bytes = 1;
                         while (bytes != 0)
                         {
@@ -212,11 +199,6 @@ namespace OPENwebRadio
             }
             finally
             {
-                if (plik != null)
-                {
-                    plik.Close();
-                    plik = null;
-                }
                 // uwalnia zasoby HttpWebRequest
                 if (zadanie != null)
                 {

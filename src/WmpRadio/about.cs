@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
-using System.Drawing.Imaging;
 using fenletia;
 
 namespace WmpRadio
@@ -168,7 +167,6 @@ namespace WmpRadio
 			Graphics graphics= Graphics.FromImage(canvas); 
 			Bitmap wallpaper = new Bitmap(lista.sciezkaprogramu+@"/graph/wallpaper.jpg");
 			Bitmap logo = new Bitmap(lista.sciezkaprogramu+@"/graph/logo3.png");
-			ImageAttributes ia = new ImageAttributes();
 			grafika.DrawImageTransparent(graphics,wallpaper, new Rectangle(0, 0, this.ClientSize.Width,this.ClientSize.Height));
 			Bitmap ikona = new Bitmap(lista.sciezkaprogramu+@"/graph/ikona.png");
 			grafika.DrawImageTransparent(graphics,ikona,new Rectangle(x2*5,x2*5,x2*50,x2*50));	
@@ -195,7 +193,6 @@ namespace WmpRadio
 			ikona.Dispose();
 			logo.Dispose();
 			graphics.Dispose();
-			ia.Dispose();
 			sf.Dispose();
 			font14.Dispose();
 			font12.Dispose();

@@ -315,15 +315,13 @@ namespace WmpRadio
         {
 
               int bytes = 1;
-          FileStream fileStream = null;
           HttpWebRequest httpWebRequest = null;
           HttpWebResponse httpWebResponse = null;
             string sciezkapliku = lista.sciezkaprogramu + "/rec.jpg";
-            string text2 = adres;
 			try
 			{
 				byte[] bufor = new byte[307200];
-				httpWebRequest = (HttpWebRequest)WebRequest.Create(text2);
+				httpWebRequest = (HttpWebRequest)WebRequest.Create(adres);
 				httpWebRequest.Method = "GET";
 				httpWebRequest.Timeout = 8000;
 				httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
@@ -386,11 +384,6 @@ namespace WmpRadio
 			}
 			finally
 			{
-				if (fileStream != null)
-				{
-					fileStream.Close();
-					fileStream = null;
-				}
 				if (httpWebRequest != null)
 				{
 					httpWebRequest = null;
@@ -476,11 +469,6 @@ namespace WmpRadio
 
             Graphics graphics = Graphics.FromImage(bitmap);
 
-            
-            StringFormat sf = new StringFormat();
-            sf.Alignment = StringAlignment.Center; // poziomo
-            sf.LineAlignment = StringAlignment.Center; // pionowo
-
             Bitmap bitmap2 = new Bitmap(lista.sciezkaprogramu + "/graph/wallpaper.jpg"); // tlo  grafiki
 
             fenletia.grafika.DrawImageTransparent(graphics, bitmap2, new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height));
@@ -502,7 +490,6 @@ namespace WmpRadio
             listView1.Visible = true;
 
             graphics.Dispose();
-            sf.Dispose();
             bitmap.Dispose();
             bitmap2.Dispose();
             bitmap3.Dispose();
@@ -520,7 +507,6 @@ namespace WmpRadio
             // 436, xx2 538, b2 102, v2 240, v4 120.
             int szczyt = listView1.Location.Y + listView1.Size.Height;
             int xx2 = szczyt + ((this.ClientSize.Height - szczyt) / 2);
-            int wysokosc = this.ClientSize.Height - szczyt;
             int b2 = (this.ClientSize.Height - szczyt) / 2;
             int v2 = (this.ClientSize.Width / 2);
             int v4 = (this.ClientSize.Width / 4);
@@ -648,7 +634,6 @@ namespace WmpRadio
         {
             int szczyt = listView1.Location.Y + listView1.Size.Height;
             int xx2 = szczyt + ((this.ClientSize.Height - szczyt) / 2);
-            int wysokosc = this.ClientSize.Height - szczyt;
             int b2 = (this.ClientSize.Height - szczyt) / 2;
             int v2 = (this.ClientSize.Width / 2);
             int v4 = (this.ClientSize.Width / 4);

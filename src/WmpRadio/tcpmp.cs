@@ -137,7 +137,6 @@ namespace WmpRadio
             Bitmap wallpaper = new Bitmap(WmpRadio.lista.sciezkaprogramu + "/graph/wallpaper.jpg");
 
             g2.DrawImage(wallpaper, 0, 0, new Rectangle(0, 0, (this.ClientSize.Width), (this.ClientSize.Height)), GraphicsUnit.Pixel);
-            ImageAttributes atrybuty = new ImageAttributes();
             fenletia.grafika.DrawImageTransparent(g2, wallpaper, new Rectangle(0, 0, (this.ClientSize.Width), (this.ClientSize.Height)));
 
 
@@ -162,7 +161,6 @@ namespace WmpRadio
             font.Dispose();
             brush.Dispose();
             style.Dispose();
-            atrybuty.Dispose();
             wallpaper.Dispose();
             g2.Dispose();
             buforek.Dispose();
