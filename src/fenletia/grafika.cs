@@ -573,8 +573,8 @@ namespace fenletia
         /// </summary>
         public enum FillDirection
         {
-            LeftToRight=0x00000000,
-            TopToBottom=0x00000001
+            LeftToRight=Win32Helper.GRADIENT_FILL_RECT_H,
+            TopToBottom=Win32Helper.GRADIENT_FILL_RECT_V
         }
         public enum TernaryRasterOperations : uint
         {
