@@ -404,7 +404,7 @@ namespace OPENwebRadio
                         string nazwa = tr[0].ToString();
                         string adres = tr[1].ToString();
                         string format = tr[2].ToString();
-                        string n2 = tr[3].ToString();
+                        string kodek = tr[3].ToString();
                         ds.Dispose();
                         tb1.Dispose();
 
